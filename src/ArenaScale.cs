@@ -1,0 +1,26 @@
+using UnityEngine;
+
+[System.Serializable]
+public class ArenaScale : MonoBehaviour
+{
+	/// <summary>
+	/// Scale is set once in Awake from exact screen sizes; any other resolution keeps the prefab
+	/// scale.
+	/// </summary>
+	public virtual void  Awake (){
+		// Phone resolutions in portrait.
+		if (Screen.width == 1080 && Screen.height == 1920 || Screen.width == 750 && Screen.height == 1334 || Screen.width == 640 && Screen.height == 960 || Screen.width == 640 && Screen.height == 1136 || Screen.width == 720 && Screen.height == 1280 || Screen.width == 1440 && Screen.height == 2560 || Screen.width == 1242 && Screen.height == 2208) {
+			transform.localScale = new Vector2 (0.77f, 0.85f);
+		}
+		// Tablet resolutions, where a wider horizontal scale is used.
+		if (Screen.width == 1536 && Screen.height == 2048 || Screen.width == 768 && Screen.height == 1024 || Screen.width == 1600 && Screen.height == 2560) {
+			transform.localScale = new Vector2 (0.94f, 0.87f);
+		}
+	}
+	
+	public virtual void  Start (){
+	}
+	
+	public virtual void  Update (){
+	}
+}

@@ -1,0 +1,19 @@
+using UnityEngine;
+
+[System.Serializable]
+public class CheckMarkBoost1A : MonoBehaviour {
+
+	public void Start () {
+	
+	}
+
+	public void Update () {
+		bool ITrue = true;
+
+		// Visible only while health boost info is shown and the health boost is at level 3.
+		if (YourPartyDone.showBoostInfo == ITrue && YourPartyDone.showBoost1 == ITrue && GameBoard.healthBoost == 3)
+			GetComponent<Renderer>().enabled = true;
+		else
+			GetComponent<Renderer>().enabled = false;
+	}
+}

@@ -1,0 +1,23 @@
+using UnityEngine;
+
+[System.Serializable]
+public class QuestHeaderText3 : MonoBehaviour
+{
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+		bool trueValue = true;
+		// Header for zone 3, shown only while zone info is open.
+		if (ZoneSelect.showZoneInfo == trueValue && ZoneSelect.zoneSelected == 3)
+		{
+			renderer.enabled = true;
+		}
+		else
+		{
+			renderer.enabled = false;
+		}
+	}
+}

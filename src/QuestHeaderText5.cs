@@ -1,0 +1,24 @@
+using UnityEngine;
+
+[System.Serializable]
+public class QuestHeaderText5 : MonoBehaviour
+{
+	public virtual void Start()
+	{
+	}
+
+	
+	public virtual void Update()
+	{
+		bool trueValue = true;
+		// Header for zone 5, shown only while zone info is open.
+		if (ZoneSelect.showZoneInfo == trueValue && ZoneSelect.zoneSelected == 5)
+		{
+			renderer.enabled = true;
+		}
+		else
+		{
+			renderer.enabled = false;
+		}
+	}
+}

@@ -1,0 +1,20 @@
+using System;
+using UnityEngine;
+
+[System.Serializable]
+public class SkillBoost3 : MonoBehaviour
+{
+	public virtual void Start (){
+	}
+	
+	/// <summary>
+	/// Shown only in party info when the critical strike boost is 3.
+	/// </summary>
+	public virtual void Update (){
+		bool yes = true;
+		if(PartyButton.partyShowInfo == yes && GameBoard.criticalStrikeBoost == 3)
+			renderer.enabled = true;
+		else
+			renderer.enabled = false;
+	}
+}

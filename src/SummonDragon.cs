@@ -1,0 +1,44 @@
+using System;
+using UnityEngine;
+
+[System.Serializable]
+public class SummonDragon : MonoBehaviour
+{
+	public float alpha;
+	
+	public virtual void Start (){
+		int zero = 0;
+		Color color = renderer.material.color;
+		float f;
+		color.a = f = zero;
+		Color color2;
+		renderer.material.color = color2 = color;
+	}
+	
+	public virtual void Update (){
+		bool yes = true;
+		float f;
+		Color color;
+		int zero;
+		Color color2;
+		// Fades in only for skillReserve 8; otherwise alpha snaps to zero and resets.
+		if(GameBoard.showSkillLabel == yes && GameBoard.skillReserve == 8){
+			alpha = Mathf.MoveTowards(alpha, 1f, 0.03f);
+			f = alpha;
+			color = renderer.material.color;
+			float f2;
+			color.a = f2 = f;
+			Color color3;
+			renderer.material.color = color3 = color;
+		}
+		if(GameBoard.showSkillLabel == false || GameBoard.skillReserve != 8){
+			zero = 0;
+			color2 = renderer.material.color;
+			float f3;
+			color2.a = f3 = zero;
+			Color color4;
+			renderer.material.color = color4 = color2;
+			alpha = 0;
+		}
+	}
+}

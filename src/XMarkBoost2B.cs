@@ -1,0 +1,30 @@
+using UnityEngine;
+
+/// <summary>
+/// Marks the middle attack boost step when the stars left cannot pay for it: 2 at level 0, 1 at
+/// level 1.
+/// </summary>
+public class XMarkBoost2B : MonoBehaviour
+{
+	
+
+	// Use this for initialization
+	void Start ()
+	{
+	
+	}
+	
+	// Update is called once per frame
+	void Update ()
+	{
+	
+		// At level 2 or higher this step is bought, so no mark is shown.
+		if(YourPartyDone.showBoostInfo == false || GameBoard.attackBoost >= 2)
+			renderer.enabled = false;
+		
+		
+		if (YourPartyDone.showBoostInfo == true && YourPartyDone.showBoost2 == true &&  GameBoard.attackBoost == 0 && GameBoard.starsRemaining <= 1 ||
+		    YourPartyDone.showBoostInfo == true && YourPartyDone.showBoost2 == true &&  GameBoard.attackBoost == 1 && GameBoard.starsRemaining == 0)
+			renderer.enabled = true;
+	}
+}

@@ -1,0 +1,47 @@
+using UnityEngine;
+
+[System.Serializable]
+public class zoneDifficultyArrow4 : MonoBehaviour 
+{		
+	public AudioClip gameStart;
+
+	
+	public virtual void Start()
+	{
+
+	}
+	
+	public virtual void Update() 
+	{	
+		var playerIsInZone = true;
+			 // Level 4 needs no earned star; it is clickable whenever the zone panel is open.
+			 if (ZoneSelect.showZoneInfo == playerIsInZone) collider2D.enabled = true;
+		if (ZoneSelect.showZoneInfo == false)
+		{
+			collider2D.enabled = false;
+			renderer.enabled = false;
+		}
+		if (ZoneSelect.zoneDifficulty == 4 && ZoneSelect.showZoneInfo == playerIsInZone)
+			renderer.enabled = true;
+			
+		if (ZoneSelect.zoneDifficulty != 4)
+			renderer.enabled = false;
+	}
+	
+	public virtual void OnMouseDown()
+	{	
+		var playerIsAudioOn = true;
+			// Re-clicking the current level is ignored, so no sound plays.
+			if (ZoneSelect.zoneDifficulty == 4) return;
+			
+			if (GameBoard.audioOn == playerIsAudioOn) //If player toggled audio to on then... (if player toggled it to off it won't go off)
+			{
+			 audio.PlayOneShot(gameStart);
+			}
+		
+			 if (ZoneSelect.zoneDifficulty != 4)
+				ZoneSelect.zoneDifficulty = 4;
+			
+	}
+	
+}
