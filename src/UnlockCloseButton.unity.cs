@@ -23,7 +23,7 @@ public class UnlockCloseButton : MonoBehaviour
 		if (GameBoard.audioOn == on)
 			audio.PlayOneShot (menuSFX);
 		yield return new WaitForSeconds (0.2f);
-		backgroundFade.fadeStart = false;
+		backgroundFade.axd = false;
 		// Re-enables the character box colliders that the pop-up blocked.
 		DoneButton.charBoxColliders = true;
 	}

@@ -20,7 +20,7 @@ public class alchemistMove : MonoBehaviour {
 		
 	}
 	
-	void Lerp (){
+	public void Lerp (){
 		
 		startPos = new Vector2 (transform.position.x, transform.position.y);
 		movingPlayer = true;
