@@ -752,31 +752,4 @@ public partial class GameBoard : MonoBehaviour
             }
         }
     }
-    
-    [System.SerializableAttribute()]
-    internal sealed partial class gs : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
-    {
-        internal GameBoard _self_;
-        
-        public  gs( GameBoard self_ )
-        {
-            this._self_ = self_;
-        }
-        
-        public override IEnumerator< UnityEngine.WaitForSeconds> GetEnumerator()
-        {
-            return new GameBoard.gs.gt(_self_);
-        }
-        
-        [System.SerializableAttribute()]
-        internal sealed partial class gt : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, IEnumerator
-        {
-            internal GameBoard _self_;
-            
-            public  gt( GameBoard self_ )
-            {
-                this._self_ = self_;
-            }
-        }
-    }
 }

@@ -6,9 +6,9 @@ using UnityEngine;
 
 public partial class GameBoard : MonoBehaviour
 {
-	internal sealed partial class RefreshBardHealGenerator : GenericGenerator<WaitForSeconds>
+	internal sealed partial class hc : GenericGenerator<WaitForSeconds>
 	{
-		internal sealed partial class Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed partial class hd : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
 			private const int UnitCount = 8;
 
@@ -372,33 +372,6 @@ public partial class GameBoard : MonoBehaviour
 					return Yield(7, new WaitForSeconds(0.5f));
 				}
 				return false;
-			}
-		}
-	}
-
-	[Serializable]
-	internal sealed partial class BoardRoutineGenerator : GenericGenerator<WaitForSeconds>
-	{
-		internal GameBoard self;
-
-		public BoardRoutineGenerator(GameBoard self_)
-		{
-			self = self_;
-		}
-
-		public override IEnumerator<WaitForSeconds> GetEnumerator()
-		{
-			return new Enumerator(self);
-		}
-
-		[Serializable]
-		internal sealed partial class Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
-		{
-			internal GameBoard self;
-
-			public Enumerator(GameBoard self_)
-			{
-				self = self_;
 			}
 		}
 	}

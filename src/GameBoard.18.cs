@@ -5,7 +5,6 @@ using System.Linq;
 using UnityEngine;
 using Boo.Lang;
 
-[Serializable]
 public partial class GameBoard : MonoBehaviour
 {
     /// <summary>

@@ -5,9 +5,9 @@ using UnityEngine;
 
 public partial class GameBoard : MonoBehaviour
 {
-	internal sealed partial class ih : Boo.Lang.GenericGenerator<WaitForSeconds>
+	internal sealed partial class __mageSkillDamage__c__Iterator3 : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
-		internal sealed partial class ii : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed partial class __mageSkillDamage__c__Iterator3_4 : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
 			/// <summary>
 			/// Resumable state machine for the dragon strike. The default state plays the attack
@@ -507,137 +507,6 @@ public partial class GameBoard : MonoBehaviour
 				GameBoard.summonerSkill = false;
 				YieldDefault(1);
 				return false;
-			}
-		}
-	}
-
-	[Serializable]
-	internal sealed partial class iz : Boo.Lang.GenericGenerator<WaitForSeconds>
-	{
-		internal GameBoard akx;
-
-		public iz(GameBoard self_)
-		{
-			akx = self_;
-		}
-
-		public override IEnumerator<WaitForSeconds> GetEnumerator()
-		{
-			return new ja(akx);
-		}
-
-		[Serializable]
-		internal sealed partial class ja : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
-		{
-			internal int aky;
-
-			internal int akz;
-
-			internal int ala;
-
-			internal int alb;
-
-			internal int alc;
-
-			internal int ald;
-
-			internal int ale;
-
-			internal int alf;
-
-			internal int alg;
-
-			internal int alh;
-
-			internal int ali;
-
-			internal int alj;
-
-			internal int alk;
-
-			internal int all;
-
-			internal int alm;
-
-			internal int aln;
-
-			internal int alo;
-
-			internal int alp;
-
-			internal int alq;
-
-			internal int alr;
-
-			internal int als;
-
-			internal int alt;
-
-			internal int alu;
-
-			internal int alv;
-
-			internal int alw;
-
-			internal int alx;
-
-			internal int aly;
-
-			internal int alz;
-
-			internal int ama;
-
-			internal int amb;
-
-			internal int amc;
-
-			internal int amd;
-
-			internal int ame;
-
-			internal int amf;
-
-			internal int amg;
-
-			internal int amh;
-
-			internal int ami;
-
-			internal int amj;
-
-			internal int amk;
-
-			internal int aml;
-
-			internal int amm;
-
-			internal int amn;
-
-			internal int amo;
-
-			internal int amp;
-
-			internal int amq;
-
-			internal int amr;
-
-			internal int ams;
-
-			internal int amt;
-
-			internal int amu;
-
-			internal int amv;
-
-			internal int amw;
-
-			internal int amx;
-
-			internal GameBoard amy;
-
-			public ja(GameBoard self_)
-			{
-				amy = self_;
 			}
 		}
 	}

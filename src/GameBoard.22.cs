@@ -129,23 +129,23 @@ public partial class @GameBoard : MonoBehaviour {
 				ReportScore(endlessKilled, "LEADERBOARD_ID_ENDLESS");
 				if (endlessKilled >= 25)
 				{
-					Social.ReportProgress("ACHIEVEMENT_ID_KILLS_25", 100.0, aap);
+					Social.ReportProgress("ACHIEVEMENT_ID_KILLS_25", 100.0, delegate(bool result) { if (result) Debug.Log("Achievement Success"); });
 				}
 				if (endlessKilled >= 50)
 				{
-					Social.ReportProgress("ACHIEVEMENT_ID_KILLS_50", 100.0, aaq);
+					Social.ReportProgress("ACHIEVEMENT_ID_KILLS_50", 100.0, delegate(bool result) { if (result) Debug.Log("Achievement Success"); });
 				}
 				if (endlessKilled >= 75)
 				{
-					Social.ReportProgress("ACHIEVEMENT_ID_KILLS_75", 100.0, aar);
+					Social.ReportProgress("ACHIEVEMENT_ID_KILLS_75", 100.0, delegate(bool result) { if (result) Debug.Log("Achievement Success"); });
 				}
 				if (endlessKilled >= 100)
 				{
-					Social.ReportProgress("ACHIEVEMENT_ID_KILLS_100", 100.0, aas);
+					Social.ReportProgress("ACHIEVEMENT_ID_KILLS_100", 100.0, delegate(bool result) { if (result) Debug.Log("Achievement Success"); });
 				}
 				if (endlessKilled >= 150)
 				{
-					Social.ReportProgress("ACHIEVEMENT_ID_KILLS_150", 100.0, aat);
+					Social.ReportProgress("ACHIEVEMENT_ID_KILLS_150", 100.0, delegate(bool result) { if (result) Debug.Log("Achievement Success"); });
 				}
 				bestEndlessKilled = endlessKilled;
 				bestNew = true;
