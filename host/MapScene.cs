@@ -1,12 +1,12 @@
-// The "ZoneSelect" scene: the map.
+// The "ZoneSelect" scene: the map, with its zone choice (MapZones.cs) and the party and boost
+// overlays (MapParty.cs).
 using UnityEngine;
 
 public static partial class Scenes
 {
 	static void ZoneSelect()
 	{
-		Add(typeof(ZoneSelect));
-		Add(typeof(SceneFadeInOutTitle3));
-		Add(typeof(DoneButton));
+		MapZones();
+		MapParty();
 	}
 }

@@ -24,6 +24,9 @@ public static partial class Scenes
 		{
 			case "Title": Title(); break;
 			case "ZoneSelect": ZoneSelect(); break;
+			case "ItemScene": ItemScene(); break;
+			case "PartyScene": PartyScene(); break;
+			case "MainScene": MainScene(); break;
 			default: Console.WriteLine("no scene " + level); break;
 		}
 		Fill();

@@ -1,0 +1,10 @@
+// The "MainScene": the battle.
+using UnityEngine;
+
+public static partial class Scenes
+{
+	static void MainScene()
+	{
+		Add(typeof(SceneFadeInOut));
+	}
+}
