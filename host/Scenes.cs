@@ -38,18 +38,23 @@ public static partial class Scenes
 			Engine.Frame();
 	}
 
-	// The scene's name, then each live object whose renderer (or GUI element) is enabled.
+	// The scene's name, then each live object whose renderer (not faded out) or GUI element is
+	// enabled, or that plays music (a looping sound, with its volume).
 	public static string Look()
 	{
 		var text = new StringBuilder("scene " + Application.loadedLevelName + "\n");
 		foreach (GameObject go in Engine.objects)
 		{
-			if (go == null || !Shows(go)) continue;
+			if (go == null) continue;
+			AudioSource music = (AudioSource)Existing(go, typeof(AudioSource));
+			if (music != null && !(music.isPlaying && music.loop)) music = null;
+			if (!Shows(go) && music == null) continue;
 			text.Append("  " + go.name + " " + go.transform.position);
 			TextMesh mesh = (TextMesh)Existing(go, typeof(TextMesh));
 			GUIText gui = (GUIText)Existing(go, typeof(GUIText));
 			if (mesh != null) text.Append(" \"" + mesh.text + "\"");
 			if (gui != null) text.Append(" \"" + gui.text + "\"");
+			if (music != null) text.Append(" music volume " + music.volume.ToString("0.##", System.Globalization.CultureInfo.InvariantCulture));
 			text.Append("\n");
 		}
 		return text.ToString();
@@ -59,7 +64,7 @@ public static partial class Scenes
 	{
 		Renderer r = (Renderer)Existing(go, typeof(Renderer));
 		GUIElement g = (GUIElement)Existing(go, typeof(GUIElement));
-		return (r != null && r.enabled) || (g != null && g.enabled);
+		return (r != null && r.enabled && r.material.color.a > 0) || (g != null && g.enabled);
 	}
 
 	static Component Existing(GameObject go, Type type)

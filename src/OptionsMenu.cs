@@ -47,9 +47,10 @@ public class OptionsMenu : MonoBehaviour {
 		// pressed position.
 		Title.play = false;
 		// optionsHide is set before options, so OptionsButtons stay hidden and untappable during
-		// the 0.3 s gap.
+		// the 0.3 s gap; it is cleared when the gap ends.
 		optionsHide = true;
 		yield return new WaitForSeconds(0.3f);
+		optionsHide = false;
 		// The popup begins fading in only after the 0.3 s delay.
 		options = true;
 		yield return new WaitForSeconds(0.1f);

@@ -41,7 +41,8 @@ namespace UnityEngine
 	public class AudioSource : Behaviour
 	{
 		public AudioClip clip;
-		public float volume = 1;
+		float vol = 1;
+		public float volume { get { return vol; } set { vol = Mathf.Clamp01(value); } }
 		public bool loop;
 		public bool isPlaying;
 		public AudioClip lastOneShot;
