@@ -7,5 +7,6 @@ public static partial class Scenes
 	{
 		Add(typeof(ZoneSelect));
 		Add(typeof(SceneFadeInOutTitle3));
+		Add(typeof(ZoneToItems)).AddComponent(typeof(SpriteRenderer));
 	}
 }
