@@ -8,5 +8,6 @@ public static partial class Scenes
 		Add(typeof(ZoneSelect));
 		Add(typeof(SceneFadeInOutTitle3));
 		Add(typeof(LeaderboardButton));
+		Add(typeof(ZoneToItems)).AddComponent(typeof(SpriteRenderer));
 	}
 }
