@@ -16,11 +16,11 @@ public static partial class Scenes
 		Add(typeof(Zone3Select));
 		Add(typeof(Zone4Select));
 		Add(typeof(Zone5Select));
-		Add(typeof(IpadWoodsText), typeof(IpadTextScale));
-		Add(typeof(iPadDesertText), typeof(IpadTextScale));
-		Add(typeof(CrystalCavesText), typeof(IpadTextScale));
-		Add(typeof(GhostTownTextLocation), typeof(IpadTextScale));
-		Add(typeof(iPhoneLocationDeathPeakText), typeof(IpadTextScale));
+		Add(typeof(IpadWoodsText));
+		Add(typeof(iPadDesertText));
+		Add(typeof(CrystalCavesText));
+		Add(typeof(GhostTownTextLocation));
+		Add(typeof(iPhoneLocationDeathPeakText));
 
 		// The zone panel: header, difficulties (locked by stars), checks, rewards, play and back.
 		Add(typeof(QuestInfoShow));
