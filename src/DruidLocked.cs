@@ -13,8 +13,8 @@ public class DruidLocked : MonoBehaviour {
 	// Update is called once per frame
 	public void Update () {
 	
-	// Removes the lock overlay once alchemistUnlocked equals 1.
-	if(DoneButton.alchemistUnlocked==1)
+	// Removes the lock overlay once werewolfUnlocked equals 1.
+	if(DoneButton.werewolfUnlocked==1)
 		Destroy(gameObject);
 	}
 }
