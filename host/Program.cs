@@ -1,14 +1,15 @@
-// The start: plays Unity's part for the game's scripts. Loads "Title", then reads commands, one a
-// line, from standard input: tap NAME [N], wait SECONDS, look, key NAME, quit.
+// The start: plays Unity's part for the game's scripts. Loads "Title" (or the scene named as its
+// argument), then reads commands, one a line, from standard input: tap NAME [N], wait SECONDS,
+// look, key NAME, quit.
 using System;
 using System.Globalization;
 using UnityEngine;
 
 public static class Program
 {
-	public static void Main()
+	public static void Main(string[] args)
 	{
-		Scenes.Start("Title");
+		Scenes.Start(args.Length > 0 ? args[0] : "Title");
 		string line;
 		while ((line = Console.ReadLine()) != null)
 		{

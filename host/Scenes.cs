@@ -38,7 +38,8 @@ public static partial class Scenes
 			Engine.Frame();
 	}
 
-	// The scene's name, then each live object whose renderer (or GUI element) is enabled.
+	// The scene's name, then each live object whose renderer (not faded out) or GUI element is
+	// enabled.
 	public static string Look()
 	{
 		var text = new StringBuilder("scene " + Application.loadedLevelName + "\n");
@@ -59,7 +60,7 @@ public static partial class Scenes
 	{
 		Renderer r = (Renderer)Existing(go, typeof(Renderer));
 		GUIElement g = (GUIElement)Existing(go, typeof(GUIElement));
-		return (r != null && r.enabled) || (g != null && g.enabled);
+		return (r != null && r.enabled && r.material.color.a > 0) || (g != null && g.enabled);
 	}
 
 	static Component Existing(GameObject go, Type type)

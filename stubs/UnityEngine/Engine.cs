@@ -239,7 +239,7 @@ namespace UnityEngine
 		{
 			obj.destroyed = true;
 			GameObject go = obj as GameObject;
-			if (go == null) return;
+			if ((object)go == null) return;
 			foreach (Component c in go.components)
 				c.destroyed = true;
 			foreach (Transform child in go.transform.children.ToArray())
