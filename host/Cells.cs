@@ -2,6 +2,7 @@
 // cell's tag, enemy health and damage, attack flags, its art children (an anims script and a
 // health bar), a hero's *Move script, the shot it fires and a box collider (off on empty cells).
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using UnityEngine;
@@ -14,7 +15,7 @@ public static partial class Scenes
 		GameObject arrow = Prefab("arrow", typeof(ArrowBounce));
 		GameObject arrow2 = Prefab("arrow2", typeof(ArrowEnemy));
 		GameObject rangeIndicator = Prefab("rangeIndicator", typeof(RangeIndicators));
-		var shots = new System.Collections.Generic.Dictionary<string, GameObject>();
+		var shots = new Dictionary<string, GameObject>();
 		foreach (Type t in new[] { typeof(Seed), typeof(Seed2) })
 		{
 			shots[t.Name] = Prefab(t.Name, t);
@@ -27,8 +28,8 @@ public static partial class Scenes
 				string[] w = line.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
 				if (w.Length == 0 || w[0].StartsWith("#")) continue;
 				GameObject go = Engine.Prefab(w[0]);
-				built.Add(go.AddComponent<GameCell>());
-				GameCell cell = go.GetComponent<GameCell>();
+				GameCell cell = go.AddComponent<GameCell>();
+				built.Add(cell);
 				cell.cellState = Enum.Parse<GameCellStates>(w[0]);
 				go.tag = w[2];
 				cell.isEnemy = w[3] == "1";
@@ -44,9 +45,10 @@ public static partial class Scenes
 				cell.arrow = arrow;
 				cell.arrow2 = arrow2;
 				cell.rangeIndicator = rangeIndicator;
-				go.AddComponent<BoxCollider2D>().size = new Vector2(100, 70);
-				go.GetComponent<Collider2D>().enabled = cell.cellState != GameCellStates.EMPTY;
-				if (cell.cellState != GameCellStates.EMPTY) go.GetComponent<Renderer>();
+				BoxCollider2D box = go.AddComponent<BoxCollider2D>();
+				box.size = new Vector2(100, 70);
+				box.enabled = cell.cellState != GameCellStates.EMPTY;
+				if (box.enabled) go.GetComponent<Renderer>();
 				typeof(CellFactory).GetField(w[1]).SetValue(factory, cell);
 			}
 	}
