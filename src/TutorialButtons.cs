@@ -47,6 +47,13 @@ public class TutorialButtons : MonoBehaviour {
 		
 		yield return new WaitForSeconds(1.5f);
 		
+		// The tutorial runs again from its first page, as on a first run.
+		PlayerPrefs.SetInt("TutorialComplete", 0);
+		GameBoard.tutorialOn = true;
+		GameBoard.tutorialPage = -3;
+		GameBoard.tutorialStart = GameBoard.tutorialHide = GameBoard.rockyExit = false;
+		GameBoard.tutorialUIShow = true;
+		
 		Application.LoadLevel ("MainScene");
 		
 	}
