@@ -72,5 +72,6 @@ public static partial class Scenes
 		Add(typeof(QuitPressed));
 		Add(typeof(RetryPressed));
 		TutorialPart(board);
+		SkillsPart(board);
 	}
 }
