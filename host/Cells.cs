@@ -40,7 +40,7 @@ public static partial class Scenes
 				for (int i = 7; i <= 8; i++)
 					if (w[i] != "-") Prefab(w[i], game.GetType(w[i])).transform.parent = go.transform;
 				if (w[9] != "-") built.Add((MonoBehaviour)go.AddComponent(game.GetType(w[9])));
-				if (w[10] != "-") cell.bullet = cell.mageShot = shots[w[10]];
+				if (w[10] != "-") cell.bullet = cell.mageShot = cell.bardShot = shots[w[10]];
 				cell.bombTimer = int.Parse(w[11]);
 				cell.arrow = arrow;
 				cell.arrow2 = arrow2;
