@@ -73,5 +73,6 @@ public static partial class Scenes
 		Add(typeof(RetryPressed));
 		TutorialPart(board);
 		SkillsPart(board);
+		EnemiesPart(board);
 	}
 }
