@@ -1,10 +1,32 @@
 // Starts a scene through the host's own scene builder, after writing the saved prefs that the
 // test's path reads, and drives frames and taps as the host does.
+using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
+using Xunit.Sdk;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: NewLaunch]
+
+// Each test starts as a new launch of the game would: the game's statics back to their first
+// values (tests run in no fixed order); the test then sets what an earlier scene would have left.
+class NewLaunch : BeforeAfterTestAttribute
+{
+	static Dictionary<FieldInfo, object> first;
+
+	public override void Before(MethodInfo test)
+	{
+		bool record = first == null;
+		if (record) first = new Dictionary<FieldInfo, object>();
+		foreach (System.Type t in typeof(GameBoard).Assembly.GetTypes())
+			foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+				if (f.IsLiteral || f.IsInitOnly || t.ContainsGenericParameters) continue;
+				else if (record) first[f] = f.GetValue(null);
+				else f.SetValue(null, first[f]);
+	}
+}
 
 static class Play
 {
