@@ -8,5 +8,6 @@ public static partial class Scenes
 	{
 		MapZones();
 		MapParty();
+		MapEndless();
 	}
 }

@@ -54,7 +54,7 @@ public static partial class Scenes
 			GUIText gui = (GUIText)Existing(go, typeof(GUIText));
 			if (mesh != null) text.Append(" \"" + mesh.text + "\"");
 			if (gui != null) text.Append(" \"" + gui.text + "\"");
-			if (music != null) text.Append(" music volume " + music.volume.ToString("0.##", System.Globalization.CultureInfo.InvariantCulture));
+			if (music != null) text.Append(" music " + music.clip?.name + " volume " + music.volume.ToString("0.##", System.Globalization.CultureInfo.InvariantCulture));
 			text.Append("\n");
 		}
 		return text.ToString();
