@@ -74,5 +74,6 @@ public static partial class Scenes
 		TutorialPart(board);
 		SkillsPart(board);
 		EnemiesPart(board);
+		EndlessPart();
 	}
 }
