@@ -119,35 +119,15 @@ namespace UnityEngine
 
 	public class Animator : Behaviour
 	{
-		Dictionary<string, int> integers = new Dictionary<string, int>();
-
 		public void SetInteger(string name, int value)
 		{
-			integers[name] = value;
-		}
-
-		public int GetInteger(string name)
-		{
-			int value;
-			integers.TryGetValue(name, out value);
-			return value;
-		}
-
-		internal override Component Copy()
-		{
-			Animator copy = (Animator)base.Copy();
-			copy.integers = new Dictionary<string, int>(integers);
-			return copy;
 		}
 	}
 
 	public class Animation : Behaviour
 	{
-		public bool isPlaying;
-
 		public void Play()
 		{
-			isPlaying = true;
 		}
 	}
 

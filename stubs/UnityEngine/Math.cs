@@ -145,7 +145,7 @@ namespace UnityEngine
 			return length - Math.Abs(cycle - length);
 		}
 
-		public static float Clamp01(float value)
+		internal static float Clamp01(float value)
 		{
 			return value < 0 ? 0 : value > 1 ? 1 : value;
 		}

@@ -230,7 +230,7 @@ namespace UnityEngine
 		}
 	}
 
-	public class Transform : Component, IEnumerable
+	public class Transform : Component
 	{
 		Vector3 local;
 		Transform parentTransform;
@@ -259,7 +259,7 @@ namespace UnityEngine
 			}
 		}
 
-		public Transform root { get { return parentTransform == null ? this : parentTransform.root; } }
+		internal Transform root { get { return parentTransform == null ? this : parentTransform.root; } }
 
 		public void Translate(Vector3 translation)
 		{
@@ -268,11 +268,6 @@ namespace UnityEngine
 
 		public void Rotate(Vector3 eulerAngles)
 		{
-		}
-
-		public IEnumerator GetEnumerator()
-		{
-			return children.GetEnumerator();
 		}
 	}
 
