@@ -1,6 +1,5 @@
 // Stand-in for Unity 4's built-in components (renderers, audio, text, 2D physics, animation) as the
 // game's scripts use them. There is no art and no sound: each keeps only the state it is given.
-using System.Collections.Generic;
 
 namespace UnityEngine
 {
