@@ -10,7 +10,7 @@ static class Play
 {
 	public static void Start(string level, params string[] prefs)
 	{
-		string path = Path.Combine(Path.GetTempPath(), "game-tests-prefs.txt");
+		string path = Path.Combine(Path.GetTempPath(), "game-tests-prefs-" + System.Environment.ProcessId + ".txt");
 		File.WriteAllLines(path, prefs);
 		System.Environment.SetEnvironmentVariable("UNITY_PLAYERPREFS", path);
 		Scenes.Start(level);
