@@ -71,5 +71,6 @@ public static partial class Scenes
 		Add(typeof(PausePressed));
 		Add(typeof(QuitPressed));
 		Add(typeof(RetryPressed));
+		LevelEndPart();
 	}
 }

@@ -1,0 +1,41 @@
+// The battle's ends: the coins an enemy drops, the level-complete banner and the shop button; the
+// zone's rewards popup (stars, rewards or none, the OK button) and the hero-unlock popup behind
+// it; the game-over results with their back-to-map and retry buttons. Each popup was a prefab
+// that GameBoard instantiates; their parts are children here.
+using UnityEngine;
+
+public static partial class Scenes
+{
+	static void LevelEndPart()
+	{
+		GameBoard board = GameObject.Find("GameBoard").GetComponent<GameBoard>();
+		board.goldCoinIcon = Prefab("goldCoinIcon", typeof(GoldCoinFade), typeof(DestroyGoldCoins));
+		board.goldCoinIcon2 = Prefab("goldCoinIcon2", typeof(CoinFade), typeof(DestroyGoldCoins));
+		board.goldCoinIcon3 = Prefab("goldCoinIcon3", typeof(CoinFade), typeof(DestroyGoldCoins));
+		board.levelCompletedText = Prefab("levelCompletedText", typeof(EnemiesApproaching));
+		Add(typeof(ShopButton), typeof(ShopButtonCollider));
+
+		GameObject unlock = Prefab("charUnlockPop");
+		Parts(unlock, typeof(ArcherDestroyPop), typeof(WerewolfDestroyPop), typeof(AlchemistDestroyPop), typeof(SummonerDestroyPop), typeof(LevelCompleteButton));
+		board.levelCompletePop = Prefab("levelCompletePop", typeof(QuestCompleteDestroy));
+		Parts(board.levelCompletePop, typeof(Quest1StarFade), typeof(Quest2StarFade), typeof(Quest3StarFade),
+			typeof(QuestReward1), typeof(QuestReward1Level), typeof(QuestReward2), typeof(QuestReward2Level),
+			typeof(QuestCompleteNoRewards), typeof(QuestCompleteNoRewardsLevel), typeof(LevelCompleteButton));
+		((LevelCompleteButton)board.levelCompletePop.GetComponentInChildren(typeof(LevelCompleteButton))).charUnlockPop = unlock;
+		board.gameCompletePop = Prefab("gameCompletePop");
+		Parts(board.gameCompletePop, typeof(LevelCompleteButton));
+
+		board.gameOverResults = Prefab("gameOverResults", typeof(GameOverFade));
+		Parts(board.gameOverResults, typeof(GameOverEnemiesText), typeof(GameOverLevels), typeof(GameOverButton),
+			typeof(GameOverDonePressed), typeof(RetryButton), typeof(GameOverRetryPressed));
+		board.gameOverResultsBoss = Prefab("gameOverResultsBoss", typeof(GameOverFade));
+		Parts(board.gameOverResultsBoss, typeof(GameOverButton), typeof(GameOverDonePressed), typeof(RetryButton), typeof(GameOverRetryPressed));
+	}
+
+	// A popup's parts: one child each, named after its script.
+	static void Parts(GameObject popup, params System.Type[] scripts)
+	{
+		foreach (System.Type script in scripts)
+			Prefab(script.Name, script).transform.parent = popup.transform;
+	}
+}
