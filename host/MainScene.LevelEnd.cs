@@ -1,7 +1,8 @@
 // The battle's ends: the coins an enemy drops, the level-complete banner and the shop button; the
-// zone's rewards popup (stars, rewards or none, the OK button) and the hero-unlock popup behind
-// it; the game-over results with their back-to-map and retry buttons. Each popup was a prefab
-// that GameBoard instantiates; their parts are children here.
+// zone's rewards popup (stars, rewards or none, the OK button), the hero-unlock popup its OK opens
+// (with an OK of its own) and the boss's game-complete popup; the game-over results (the boss's
+// without the counts) with their back-to-map and retry buttons. Each popup was a prefab that
+// GameBoard instantiates, lost with the scenes; their parts are children here.
 using UnityEngine;
 
 public static partial class Scenes
