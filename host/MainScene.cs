@@ -75,5 +75,6 @@ public static partial class Scenes
 		SkillsPart(board);
 		EnemiesPart(board);
 		EndlessPart();
+		LevelEndPart();
 	}
 }
