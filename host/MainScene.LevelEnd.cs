@@ -7,9 +7,8 @@ using UnityEngine;
 
 public static partial class Scenes
 {
-	static void LevelEndPart()
+	static void LevelEndPart(GameBoard board)
 	{
-		GameBoard board = GameObject.Find("GameBoard").GetComponent<GameBoard>();
 		board.goldCoinIcon = Prefab("goldCoinIcon", typeof(GoldCoinFade), typeof(DestroyGoldCoins));
 		board.goldCoinIcon2 = Prefab("goldCoinIcon2", typeof(CoinFade), typeof(DestroyGoldCoins));
 		board.goldCoinIcon3 = Prefab("goldCoinIcon3", typeof(CoinFade), typeof(DestroyGoldCoins));

@@ -74,7 +74,7 @@ public static partial class Scenes
 		TutorialPart(board);
 		SkillsPart(board);
 		EnemiesPart(board);
-		EndlessPart();
-		LevelEndPart();
+		EndlessPart(board);
+		LevelEndPart(board);
 	}
 }
