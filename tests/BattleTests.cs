@@ -5,26 +5,12 @@ using static GameCellStates;
 public class BattleTests
 {
 	// A battle as the map starts it for a new player: the default party of swordsman, mage, monk and
-	// bard, zone 0 on easy, no boosts; an earlier battle's statics reset by the game's own
-	// restartGame. Past the intro, the seeded opening has a bird at 4, a frog at 6, a wolf at 8.
+	// bard, zone 0 on easy, no boosts. Past the intro, the seeded opening has a bird at 4, a frog at 6, a wolf at 8.
 	static void Battle()
 	{
-		GameBoard.GAME_BOARD?.restartGame();
 		DoneButton.swordsmanSelected = DoneButton.mageSelected = DoneButton.monkSelected = DoneButton.bardSelected = true;
-		DoneButton.archerSelected = DoneButton.werewolfSelected = DoneButton.alchemistSelected = DoneButton.summonerSelected = false;
-		GameBoard.zoneControl = GameBoard.enemyBoost = 0;
-		GameBoard.endlessMode = false;
-		GameBoard.attackBoost = GameBoard.healthBoost = GameBoard.healBoost = GameBoard.criticalStrikeBoost = 0;
 		Play.Start("MainScene", "TutorialComplete=1");
 		Play.Wait(7);
-	}
-
-	static void Swap(string first, string second, float wait)
-	{
-		Play.Tap(first);
-		Play.Wait(0.5f);
-		Play.Tap(second);
-		Play.Wait(wait);
 	}
 
 	static GameCellStates[] Cells(int from, int to)
@@ -45,7 +31,7 @@ public class BattleTests
 		// Monk to 12, swordsman to 14: the mage's shot takes 10 from the bird, the swordsman 25 from
 		// the wolf; the frog hits the monk two rows down, the bird's shot falls on the mage; the
 		// wolf steps down.
-		Swap("SWORDSMAN(Clone)", "MONK(Clone)", 4);
+		Play.Swap("SWORDSMAN(Clone)", "MONK(Clone)", 4);
 		Assert.Equal(new[] { MONK, MAGE, SWORDSMAN, BARD }, Cells(12, 15));
 		Assert.Equal(60, GameBoard.boardState[4].health);
 		Assert.Equal(WOLF2, GameBoard.boardState[11].cellState);
@@ -55,8 +41,8 @@ public class BattleTests
 		Assert.True(GameBoard.canMove);
 
 		// Two turns on the wolf falls and a new enemy comes.
-		Swap("MAGE(Clone)", "MONK(Clone)", 4);
-		Swap("SWORDSMAN(Clone)", "MONK(Clone)", 4);
+		Play.Swap("MAGE(Clone)", "MONK(Clone)", 4);
+		Play.Swap("SWORDSMAN(Clone)", "MONK(Clone)", 4);
 		Assert.Equal(EMPTY, GameBoard.boardState[11].cellState);
 		Assert.Equal(1, GameBoard.levelKilled);
 		Assert.Equal(24, GameBoard.enemiesLeft);
@@ -69,8 +55,8 @@ public class BattleTests
 		Battle();
 		GameBoard.GAME_BOARD.Web(4);
 		Assert.Equal(13, GameBoard.webIndex);
-		Swap("SWORDSMAN(Clone)", "MAGE(Clone)", 1);
-		Swap("MONK(Clone)", "MONK(Clone)", 1);
+		Play.Swap("SWORDSMAN(Clone)", "MAGE(Clone)", 1);
+		Play.Swap("MONK(Clone)", "MONK(Clone)", 1);
 		Assert.Equal(new[] { SWORDSMAN, MAGE, MONK, BARD }, Cells(12, 15));
 		Assert.Equal(0, GameBoard.turns);
 		Assert.False(GameBoard.swapping);
@@ -81,7 +67,7 @@ public class BattleTests
 	{
 		Battle();
 		Assert.Equal(4, GameBoard.skillReserve);
-		Swap("BARD(Clone)", "SWORDSMAN(Clone)", 0.25f);
+		Play.Swap("BARD(Clone)", "SWORDSMAN(Clone)", 0.25f);
 		Assert.True(GameBoard.bardSkill);
 		Assert.False(GameBoard.swordsmanSkill);
 		Assert.Equal(1, GameBoard.skillReserve);
@@ -99,7 +85,7 @@ public class BattleTests
 			board.SetCellPositionWithIndex(GameBoard.boardState[i], i);
 		}
 		// Mage to 14, under the knight at 8; the swordsman at 12 under the knight at 9.
-		Swap("MAGE(Clone)", "MONK(Clone)", 4);
+		Play.Swap("MAGE(Clone)", "MONK(Clone)", 4);
 		Assert.Equal(140, GameBoard.swordsmanHP);
 		Assert.Equal(100, GameBoard.mageHP);
 		Assert.Equal(KNIGHT, GameBoard.boardState[11].cellState);

@@ -19,23 +19,11 @@ public class EndlessTests
 	// endless mode, which the map's EndlessButton leaves.
 	static void Battle(int zone, params string[] prefs)
 	{
-		GameBoard.GAME_BOARD?.restartGame();
 		DoneButton.swordsmanSelected = DoneButton.mageSelected = DoneButton.monkSelected = DoneButton.bardSelected = true;
-		DoneButton.archerSelected = DoneButton.werewolfSelected = DoneButton.alchemistSelected = DoneButton.summonerSelected = false;
 		GameBoard.zoneControl = zone;
 		GameBoard.endlessMode = zone == 9;
-		GameBoard.enemyBoost = GameBoard.mapFlag = 0;
-		GameBoard.attackBoost = GameBoard.healthBoost = GameBoard.healBoost = GameBoard.criticalStrikeBoost = 0;
 		Play.Start("MainScene", prefs);
 		Play.Wait(7);
-	}
-
-	static void Swap(string first, string second, float wait)
-	{
-		Play.Tap(first);
-		Play.Wait(0.5f);
-		Play.Tap(second);
-		Play.Wait(wait);
 	}
 
 	static string Music()
@@ -110,7 +98,7 @@ public class EndlessTests
 		{
 			GameBoard.endlessWave = 8;
 			GameBoard.levelKilled = 5;
-			Swap("SWORDSMAN(Clone)", "MONK(Clone)", 4);
+			Play.Swap("SWORDSMAN(Clone)", "MONK(Clone)", 4);
 			Assert.Equal(waves[i], GameBoard.endlessWave);
 			Assert.Equal(boosts[i], GameBoard.enemyBoost);
 			Assert.True(GameBoard.levelKilled < 5);
@@ -125,7 +113,7 @@ public class EndlessTests
 		Assert.Equal("bossSong", Music());
 		// The mage at 13 shoots up the middle column at the weakened boss.
 		GameBoard.boardState[1].health = 1;
-		Swap("SWORDSMAN(Clone)", "MONK(Clone)", 12);
+		Play.Swap("SWORDSMAN(Clone)", "MONK(Clone)", 12);
 		Assert.True(GameBoard.bossDie);
 		Assert.Equal(1, PlayerPrefs.GetInt("BossDefeated"));
 		Assert.Equal(5, GameBoard.mapFlag);

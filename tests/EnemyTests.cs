@@ -8,13 +8,8 @@ public class EnemyTests
 	// 13, monk 14, bard 15; past the intro.
 	static GameBoard Battle(int zone)
 	{
-		GameBoard.GAME_BOARD?.restartGame();
 		DoneButton.swordsmanSelected = DoneButton.mageSelected = DoneButton.monkSelected = DoneButton.bardSelected = true;
-		DoneButton.archerSelected = DoneButton.werewolfSelected = DoneButton.alchemistSelected = DoneButton.summonerSelected = false;
 		GameBoard.zoneControl = zone;
-		GameBoard.enemyBoost = 0;
-		GameBoard.endlessMode = false;
-		GameBoard.attackBoost = GameBoard.healthBoost = GameBoard.healBoost = GameBoard.criticalStrikeBoost = 0;
 		Play.Start("MainScene", "TutorialComplete=1");
 		Play.Wait(7);
 		return GameBoard.GAME_BOARD;
@@ -41,14 +36,6 @@ public class EnemyTests
 		Play.Wait(wait);
 	}
 
-	static void Swap(string first, string second)
-	{
-		Play.Tap(first);
-		Play.Wait(0.5f);
-		Play.Tap(second);
-		Play.Wait(4);
-	}
-
 	[Fact]
 	public void AShotFallsPastTheEnemiesInItsColumnOntoTheFirstHero()
 	{
@@ -71,10 +58,10 @@ public class EnemyTests
 	{
 		Battle(0);
 		Enemies((4, FROG));
-		Swap("SWORDSMAN(Clone)", "MONK(Clone)");
+		Play.Swap("SWORDSMAN(Clone)", "MONK(Clone)", 4);
 		Assert.Equal(FROG, GameBoard.boardState[7].cellState);
 		Assert.Equal(new[] { 160f, 100, 280, 100 }, new[] { GameBoard.swordsmanHP, GameBoard.mageHP, GameBoard.monkHP, GameBoard.bardHP });
-		Swap("SWORDSMAN(Clone)", "MONK(Clone)");
+		Play.Swap("SWORDSMAN(Clone)", "MONK(Clone)", 4);
 		Assert.Equal(FROG, GameBoard.boardState[7].cellState);
 		Assert.Equal(EMPTY, GameBoard.boardState[10].cellState);
 	}
@@ -84,11 +71,11 @@ public class EnemyTests
 	{
 		Battle(3);
 		Enemies((0, BOMB));
-		Swap("MAGE(Clone)", "MONK(Clone)");
-		Swap("MAGE(Clone)", "MONK(Clone)");
+		Play.Swap("MAGE(Clone)", "MONK(Clone)", 4);
+		Play.Swap("MAGE(Clone)", "MONK(Clone)", 4);
 		Assert.Equal(1, GameBoard.boardState[0].bombTimer);
 		Assert.Equal(new[] { 160f, 100, 280, 100 }, new[] { GameBoard.swordsmanHP, GameBoard.mageHP, GameBoard.monkHP, GameBoard.bardHP });
-		Swap("MAGE(Clone)", "MONK(Clone)");
+		Play.Swap("MAGE(Clone)", "MONK(Clone)", 4);
 		Assert.Equal(new[] { 150f, 90, 270, 100 }, new[] { GameBoard.swordsmanHP, GameBoard.mageHP, GameBoard.monkHP, GameBoard.bardHP });
 		Assert.Equal(EMPTY, GameBoard.boardState[0].cellState);
 	}
@@ -99,17 +86,17 @@ public class EnemyTests
 		// Zone 6 opens with a spider at 1, over the mage at 13; its shot webs the mage's cell.
 		Battle(6);
 		Assert.Equal(SPIDER2, GameBoard.boardState[1].cellState);
-		Swap("SWORDSMAN(Clone)", "MONK(Clone)");
+		Play.Swap("SWORDSMAN(Clone)", "MONK(Clone)", 4);
 		Assert.Equal(13, GameBoard.webIndex);
 		Assert.NotNull(GameObject.Find("webFull(Clone)"));
 		Assert.Equal(60, GameBoard.boardState[1].health);
 
 		// The next turn the webbed mage doesn't shoot, and the web goes.
-		Swap("SWORDSMAN(Clone)", "MONK(Clone)");
+		Play.Swap("SWORDSMAN(Clone)", "MONK(Clone)", 4);
 		Assert.Equal(60, GameBoard.boardState[1].health);
 		Assert.Equal(0, GameBoard.webIndex);
 		Assert.Null(GameObject.Find("webFull(Clone)"));
-		Swap("MAGE(Clone)", "SWORDSMAN(Clone)");
+		Play.Swap("MAGE(Clone)", "SWORDSMAN(Clone)", 4);
 		Assert.Equal(MAGE, GameBoard.boardState[12].cellState);
 	}
 

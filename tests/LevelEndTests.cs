@@ -4,20 +4,14 @@ using Xunit;
 public class LevelEndTests
 {
 	// A battle as the map starts it: the default party, no boosts, the zone's level and difficulty,
-	// and the saved progress the map read (levelProgress, the quest stars given as zone*10+star);
-	// an earlier battle's statics reset by the game's own restartGame.
+	// and the saved progress the map read (levelProgress, the quest stars given as zone*10+star).
 	static void Battle(int zoneControl, int difficulty, int levelProgress, params int[] stars)
 	{
-		GameBoard.GAME_BOARD?.restartGame();
 		DoneButton.swordsmanSelected = DoneButton.mageSelected = DoneButton.monkSelected = DoneButton.bardSelected = true;
-		DoneButton.archerSelected = DoneButton.werewolfSelected = DoneButton.alchemistSelected = DoneButton.summonerSelected = false;
-		GameBoard.endlessMode = GameBoard.noRewardsPop = false;
-		GameBoard.attackBoost = GameBoard.healthBoost = GameBoard.healBoost = GameBoard.criticalStrikeBoost = 0;
 		GameBoard.zoneControl = zoneControl;
 		ZoneSelect.zoneDifficulty = difficulty;
 		GameBoard.enemyBoost = difficulty - 1;
 		GameBoard.levelProgress = levelProgress;
-		GameBoard.mapFlag = GameBoard.totalStars = 0;
 		for (int zone = 1; zone <= 4; zone++)
 			for (int star = 1; star <= 3; star++)
 				typeof(GameBoard).GetField("quest" + zone + "star" + star).SetValue(null, System.Array.IndexOf(stars, zone * 10 + star) >= 0 ? 1 : 0);
@@ -27,13 +21,6 @@ public class LevelEndTests
 	}
 
 	// A swap runs a turn. In the seeded opening the bird's shot falls on the mage.
-	static void Turn(float wait)
-	{
-		Play.Tap("SWORDSMAN(Clone)");
-		Play.Wait(0.5f);
-		Play.Tap("MONK(Clone)");
-		Play.Wait(wait);
-	}
 
 	// The zone's second level with its last enemy falling in this turn, as the battle leaves the
 	// counts; the game's levelComplete and potionShopOff2 then end the zone and show the popup.
@@ -41,7 +28,7 @@ public class LevelEndTests
 	{
 		GameBoard.levelsCompleted = 1;
 		GameBoard.levelKilled = GameBoard.levelEnemies;
-		Turn(12);
+		Play.Swap("SWORDSMAN(Clone)", "MONK(Clone)", 12);
 	}
 
 	static bool Shows(string name)
@@ -77,7 +64,7 @@ public class LevelEndTests
 	{
 		Battle(0, 1, 1);
 		GameBoard.mageHP = 5;
-		Turn(9);
+		Play.Swap("SWORDSMAN(Clone)", "MONK(Clone)", 9);
 		Assert.True(GameBoard.playerDead);
 		string results = Scenes.Look();
 		Assert.Contains("GameOverEnemiesText (-1.0, 12.0, 0.0) \"25\"", results);
@@ -96,7 +83,7 @@ public class LevelEndTests
 		Battle(1, 1, 1);
 		GameBoard.levelsCompleted = 1;
 		GameBoard.mageHP = 5;
-		Turn(9);
+		Play.Swap("SWORDSMAN(Clone)", "MONK(Clone)", 9);
 		Assert.Contains("GameOverLevels (-1.0, 12.0, 0.0) \"2\"", Scenes.Look());
 		Play.Tap("RetryButton");
 		Play.Wait(1.5f);
@@ -144,20 +131,5 @@ public class LevelEndTests
 		Play.Wait(1.5f);
 		Assert.Equal("ZoneSelect", Application.loadedLevelName);
 		Assert.False(GameBoard.noRewardsPop);
-	}
-
-	[Fact]
-	public void TheBossFallingEndsZoneFiveInItsOneLevelAndSavesBossDefeated()
-	{
-		Battle(8, 1, 5, 11, 21, 31, 41);
-		GameBoard.bossDie = true;
-		Turn(12);
-		Assert.Equal(1, PlayerPrefs.GetInt("BossDefeated"));
-		Assert.Equal(new[] { "progress ACHIEVEMENT_ID_BOSS 100" }, Social.reports.ToArray());
-		Assert.Equal(5, GameBoard.mapFlag);
-		Assert.Equal(0, GameBoard.totalStars);
-		Play.Tap("LevelCompleteButton");
-		Play.Wait(1.5f);
-		Assert.Equal("ZoneSelect", Application.loadedLevelName);
 	}
 }

@@ -43,6 +43,15 @@ static class Play
 		Scenes.Wait(seconds);
 	}
 
+	// Two hero taps: a swap, then the turn it runs.
+	public static void Swap(string first, string second, float wait)
+	{
+		Tap(first);
+		Wait(0.5f);
+		Tap(second);
+		Wait(wait);
+	}
+
 	public static void Tap(string name, int nth = 1)
 	{
 		Assert.True(Engine.Tap(name, nth), "nothing to tap: " + name);

@@ -4,31 +4,18 @@ using static GameCellStates;
 
 public class SkillTests
 {
-	// A battle in zone 0 on easy after the game's own restartGame, with the swordsman, mage and monk
+	// A battle in zone 0 on easy, with the swordsman, mage and monk
 	// and a fourth hero (the one the spawner puts in the lead slot 15), boosts as given. Past the
 	// intro the seeded opening has a bird at 4, a frog at 6, a wolf at 8; 10 is free.
 	static void Battle(string lead, int boost = 0)
 	{
-		GameBoard.GAME_BOARD?.restartGame();
 		DoneButton.swordsmanSelected = DoneButton.mageSelected = DoneButton.monkSelected = true;
 		DoneButton.bardSelected = lead == "bard";
 		DoneButton.archerSelected = lead == "archer";
 		DoneButton.summonerSelected = lead == "summoner";
-		DoneButton.werewolfSelected = DoneButton.alchemistSelected = false;
-		GameBoard.zoneControl = GameBoard.enemyBoost = 0;
-		GameBoard.endlessMode = false;
-		GameBoard.attackBoost = GameBoard.healthBoost = GameBoard.healBoost = 0;
 		GameBoard.criticalStrikeBoost = boost;
 		Play.Start("MainScene", "TutorialComplete=1");
 		Play.Wait(7);
-	}
-
-	static void Swap(string first, string second, float wait)
-	{
-		Play.Tap(first + "(Clone)");
-		Play.Wait(0.5f);
-		Play.Tap(second + "(Clone)");
-		Play.Wait(wait);
 	}
 
 	[Fact]
@@ -37,7 +24,7 @@ public class SkillTests
 		// Skill boost 2: 35 * 1.35 = 47. The archer, out of the lead to 13, shoots up its column
 		// to the bird at 4; the mage, the new lead, shows its skill on the panel.
 		Battle("archer", 2);
-		Swap("ARCHER", "MAGE", 4);
+		Play.Swap("ARCHER(Clone)", "MAGE(Clone)", 4);
 		Assert.Equal(BIRD, GameBoard.boardState[4].cellState);
 		Assert.Equal(70 - 47, GameBoard.boardState[4].health);
 		Assert.Equal("Attacks enemies 60 HP over 3 turns.", Play.Find<TextMesh>("SkillLabel").text);
@@ -51,12 +38,12 @@ public class SkillTests
 		// on the board, is healed too: 100, 115, 130, then 145 held at its max of 140.
 		Battle("bard");
 		GameBoard.archerHP = 100;
-		Swap("BARD", "SWORDSMAN", 4);
+		Play.Swap("BARD(Clone)", "SWORDSMAN(Clone)", 4);
 		Assert.Equal(115, GameBoard.archerHP);
 		Assert.Equal(2, GameBoard.bardHealTurns);
-		Swap("MAGE", "MONK", 4);
+		Play.Swap("MAGE(Clone)", "MONK(Clone)", 4);
 		Assert.Equal(130, GameBoard.archerHP);
-		Swap("MAGE", "MONK", 4);
+		Play.Swap("MAGE(Clone)", "MONK(Clone)", 4);
 		Assert.Equal(140, GameBoard.archerHP);
 		Assert.Equal(0, GameBoard.bardHealTurns);
 	}
@@ -67,13 +54,13 @@ public class SkillTests
 		// The summoner, out of the lead to 13, puts the dragon on the free 10; it shoots the bird
 		// at 4 for 15 at once and on each of the next two turns, then goes.
 		Battle("summoner");
-		Swap("SUMMONER", "MAGE", 4);
+		Play.Swap("SUMMONER(Clone)", "MAGE(Clone)", 4);
 		Assert.Equal(DRAGON, GameBoard.boardState[10].cellState);
 		Assert.Equal(70 - 15, GameBoard.boardState[4].health);
-		Swap("SWORDSMAN", "MONK", 4);
+		Play.Swap("SWORDSMAN(Clone)", "MONK(Clone)", 4);
 		Assert.Equal(DRAGON, GameBoard.boardState[10].cellState);
 		Assert.Equal(1, GameBoard.dragonTurns);
-		Swap("SWORDSMAN", "MONK", 4);
+		Play.Swap("SWORDSMAN(Clone)", "MONK(Clone)", 4);
 		Assert.Equal(EMPTY, GameBoard.boardState[10].cellState);
 		Assert.Equal(0, GameBoard.dragonIndex);
 	}
@@ -84,14 +71,14 @@ public class SkillTests
 		// The monk takes the lead first (the bard's song plays); then a knight at 10 with 7 free
 		// and 4 and 1 taken: the kick from 13 puts it on 7, 40 HP down, before the enemies move.
 		Battle("bard");
-		Swap("MONK", "BARD", 4);
+		Play.Swap("MONK(Clone)", "BARD(Clone)", 4);
 		GameBoard board = GameBoard.GAME_BOARD;
 		for (int i = 0; i < 12; i++)
 		{
 			board.SetCellState(i, i == 10 ? KNIGHT : i == 4 || i == 1 ? SKELETON : EMPTY);
 			board.SetCellPositionWithIndex(GameBoard.boardState[i], i);
 		}
-		Swap("MONK", "MAGE", 1);
+		Play.Swap("MONK(Clone)", "MAGE(Clone)", 1);
 		Assert.Equal(EMPTY, GameBoard.boardState[10].cellState);
 		Assert.Equal(KNIGHT, GameBoard.boardState[7].cellState);
 		Assert.Equal(70 - 40, GameBoard.boardState[7].health);

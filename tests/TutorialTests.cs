@@ -8,10 +8,6 @@ public class TutorialTests
 	// tutorial party (monk, mage, bard, swordsman in the lead) and the guide's first page.
 	static void Tutorial()
 	{
-		GameBoard.GAME_BOARD?.restartGame();
-		GameBoard.zoneControl = GameBoard.enemyBoost = 0;
-		GameBoard.endlessMode = false;
-		GameBoard.attackBoost = GameBoard.healthBoost = GameBoard.healBoost = GameBoard.criticalStrikeBoost = 0;
 		Play.Start("ZoneSelect", "TutorialComplete=1");
 		Play.Tap("TutorialButtons");
 		Play.Wait(9);
@@ -27,14 +23,6 @@ public class TutorialTests
 		}
 	}
 
-	static void Swap(string first, string second, float wait)
-	{
-		Play.Tap(first);
-		Play.Wait(0.5f);
-		Play.Tap(second);
-		Play.Wait(wait);
-	}
-
 	[Fact]
 	public void TheTutorialRunsPageByPageToItsEndAndIsSaved()
 	{
@@ -48,13 +36,13 @@ public class TutorialTests
 		Pages(1);
 		Play.Wait(1);
 		Assert.Equal(160, GameBoard.swordsmanHP);
-		Swap("MONK(Clone)", "MAGE(Clone)", 1.5f);
+		Play.Swap("MONK(Clone)", "MAGE(Clone)", 1.5f);
 		Assert.Equal(5, GameBoard.tutorialPage);
 		Pages(1);
 		Play.Wait(2);
 		Pages(2);
 		Assert.Equal(8, GameBoard.tutorialPage);
-		Swap("BARD(Clone)", "SWORDSMAN(Clone)", 3);
+		Play.Swap("BARD(Clone)", "SWORDSMAN(Clone)", 3);
 		Assert.Equal(9, GameBoard.tutorialPage);
 		Assert.Null(GameObject.Find("rocky(Clone)"));
 		Assert.Equal(0, GameBoard.turns);
@@ -78,7 +66,7 @@ public class TutorialTests
 		Play.Tap("SWORDSMAN(Clone)");
 		Play.Wait(0.5f);
 		Assert.False(GameBoard.swapping);
-		Swap("MONK(Clone)", "SWORDSMAN(Clone)", 0.5f);
+		Play.Swap("MONK(Clone)", "SWORDSMAN(Clone)", 0.5f);
 		GameBoard.tutorialPage = 8;
 		Play.Tap("MAGE(Clone)");
 		Play.Wait(1);
