@@ -48,18 +48,8 @@ public static partial class Scenes
 				BoxCollider2D box = go.AddComponent<BoxCollider2D>();
 				box.size = new Vector2(100, 70);
 				box.enabled = cell.cellState != GameCellStates.EMPTY;
-				if (box.enabled) go.GetComponent<Renderer>();
+				if (box.enabled) WithSprite(go);
 				typeof(CellFactory).GetField(w[1]).SetValue(factory, cell);
 			}
-	}
-
-	// A prefab showing a sprite and holding the given scripts, whose fields Fill gives placeholders.
-	static GameObject Prefab(string name, params Type[] scripts)
-	{
-		GameObject go = Engine.Prefab(name);
-		go.GetComponent<Renderer>();
-		foreach (Type t in scripts)
-			built.Add((MonoBehaviour)go.AddComponent(t));
-		return go;
 	}
 }

@@ -1,5 +1,4 @@
 // The older "ItemScene" and "PartyScene".
-using System;
 using UnityEngine;
 
 public static partial class Scenes
@@ -13,7 +12,7 @@ public static partial class Scenes
 		PartyButton2 party = WithSprite(Add(typeof(PartyButton2))).GetComponent<PartyButton2>();
 		ItemConfirmButton confirm = WithSprite(Add(typeof(ItemConfirmButton))).GetComponent<ItemConfirmButton>();
 		// partybutton2's note: the itemSmall panel is a PartySmall, which closes it.
-		party.itemSmall = confirm.itemSmall = WithSprite(Engine.Prefab("itemSmall"), typeof(PartySmall));
+		party.itemSmall = confirm.itemSmall = Prefab("itemSmall", typeof(PartySmall));
 	}
 
 	static void PartyScene()
@@ -47,15 +46,6 @@ public static partial class Scenes
 		Add(typeof(CharRemoveButton));
 		Add(typeof(CharRemovePressed));
 		WithSprite(Add(typeof(PartyToItem))).GetComponent<PartyToItem>().partySmall =
-			WithSprite(Engine.Prefab("partySmall"), typeof(PartySmall));
-	}
-
-	// A button or panel whose script never asks for its sprite: drawn all the same.
-	static GameObject WithSprite(GameObject go, params Type[] scripts)
-	{
-		foreach (Type t in scripts)
-			go.AddComponent(t);
-		go.AddComponent(typeof(SpriteRenderer));
-		return go;
+			Prefab("partySmall", typeof(PartySmall));
 	}
 }

@@ -31,11 +31,4 @@ public static partial class Scenes
 		board.gameOverResultsBoss = Prefab("gameOverResultsBoss", typeof(GameOverFade));
 		Parts(board.gameOverResultsBoss, typeof(GameOverButton), typeof(GameOverDonePressed), typeof(RetryButton), typeof(GameOverRetryPressed));
 	}
-
-	// A popup's parts: one child each, named after its script.
-	static void Parts(GameObject popup, params System.Type[] scripts)
-	{
-		foreach (System.Type script in scripts)
-			Prefab(script.Name, script).transform.parent = popup.transform;
-	}
 }

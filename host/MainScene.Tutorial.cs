@@ -11,13 +11,12 @@ public static partial class Scenes
 	{
 		board.rocky = Prefab("rocky", typeof(RockyScript));
 		board.howToPlay = Prefab("howToPlay", typeof(TutorialBook));
-		foreach (Type t in new[] {
+		Parts(board.howToPlay,
 			typeof(HowToPlayText), typeof(TutorialIntro1), typeof(TutorialIntro2), typeof(TutorialIntro3),
 			typeof(TutorialIntro4), typeof(TutorialIntro5), typeof(TutorialPage1), typeof(TutorialPage2),
 			typeof(TutorialPage3), typeof(TutorialPage4), typeof(TutorialPage5), typeof(TutorialPage6),
 			typeof(TutorialPage7), typeof(TutorialPage8), typeof(TutorialPage9), typeof(TutorialBookLeft),
-			typeof(TutorialBookRight) })
-			Prefab(t.Name, t).transform.parent = board.howToPlay.transform;
+			typeof(TutorialBookRight));
 		board.tutorialCompleteText = Prefab("tutorialCompleteText", typeof(TutorialCompleteText));
 		board.tutorialCompleteText.renderer.enabled = false;
 		foreach (Type t in new[] {

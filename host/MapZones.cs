@@ -76,7 +76,7 @@ public static partial class Scenes
 		Add(typeof(DebugPrefs));
 		Add(typeof(SceneFadeInOutTitle3));
 		Add(typeof(LeaderboardButton));
-		Add(typeof(ZoneToItems)).AddComponent(typeof(SpriteRenderer));
+		WithSprite(Add(typeof(ZoneToItems)));
 	}
 
 	static void Flags(GameObject location, params System.Type[] scripts)

@@ -82,6 +82,29 @@ public static partial class Scenes
 		return go;
 	}
 
+	// A prefab holding the given scripts, whose fields Fill gives placeholders.
+	static GameObject Prefab(string name, params Type[] scripts)
+	{
+		GameObject go = WithSprite(Engine.Prefab(name));
+		foreach (Type t in scripts)
+			built.Add((MonoBehaviour)go.AddComponent(t));
+		return go;
+	}
+
+	// A popup's parts: one child each, named after its script.
+	static void Parts(GameObject popup, params Type[] scripts)
+	{
+		foreach (Type script in scripts)
+			Prefab(script.Name, script).transform.parent = popup.transform;
+	}
+
+	// An object whose scripts never ask for its sprite: drawn all the same.
+	static GameObject WithSprite(GameObject go)
+	{
+		go.GetComponent<Renderer>();
+		return go;
+	}
+
 	static void Fill()
 	{
 		foreach (MonoBehaviour b in built.ToArray())

@@ -96,8 +96,8 @@ namespace UnityEngine
 				if (go.destroyed || go.prefab || go.name != name) continue;
 				Collider2D col = (Collider2D)go.GetComponent(typeof(Collider2D));
 				if (!col.enabled || --nth > 0) continue;
-				foreach (Component c in go.components.ToArray())
-					if (c is MonoBehaviour && !c.destroyed) Send((MonoBehaviour)c, "OnMouseDown");
+				foreach (MonoBehaviour b in Scripts(go))
+					Send(b, "OnMouseDown");
 				return true;
 			}
 			return false;
@@ -144,9 +144,16 @@ namespace UnityEngine
 		{
 			var list = new List<MonoBehaviour>();
 			foreach (GameObject go in objects.ToArray())
-				if (!go.destroyed && !go.prefab)
-					foreach (Component c in go.components.ToArray())
-						if (c is MonoBehaviour && !c.destroyed) list.Add((MonoBehaviour)c);
+				if (!go.destroyed && !go.prefab) list.AddRange(Scripts(go));
+			return list;
+		}
+
+		// The object's live scripts, as they stand before a message may add more.
+		static List<MonoBehaviour> Scripts(GameObject go)
+		{
+			var list = new List<MonoBehaviour>();
+			foreach (Component c in go.components)
+				if (c is MonoBehaviour && !c.destroyed) list.Add((MonoBehaviour)c);
 			return list;
 		}
 
@@ -324,8 +331,8 @@ namespace UnityEngine
 		static void Trigger(GameObject go, Collider2D other)
 		{
 			if (go.destroyed) return;
-			foreach (Component c in go.components.ToArray())
-				if (c is MonoBehaviour && !c.destroyed) Send((MonoBehaviour)c, "OnTriggerEnter2D", other);
+			foreach (MonoBehaviour b in Scripts(go))
+				Send(b, "OnTriggerEnter2D", other);
 		}
 
 		// Fields of a clone that pointed into the original's hierarchy point into the clone's.
