@@ -1,7 +1,7 @@
-// The "MainScene": the battle. The board with its cells (host/Cells.cs), the fade, music and
-// backgrounds, the health and info panels, the skill panel and the in-game menu. GameBoard reads
-// the statics the map leaves (DoneButton's *Selected heroes, zoneControl, enemyBoost) and the saved
-// TutorialComplete.
+// The "MainScene": the battle. The board with its cells (host/Cells.cs), the level-start banners,
+// the fade, music and backgrounds, the health and info panels, the skill panel and the in-game
+// menu. GameBoard reads the statics the map leaves (DoneButton's *Selected heroes, zoneControl,
+// enemyBoost) and the saved TutorialComplete.
 using UnityEngine;
 
 public static partial class Scenes
@@ -13,6 +13,9 @@ public static partial class Scenes
 		board.cellHeight = 75;
 		board.webFull = Prefab("webFull", typeof(WebClear), typeof(NetDestroy));
 		board.spikeTrap = Prefab("spikeTrap", typeof(Trap));
+		board.enemiesApproaching = Prefab("enemiesApproaching", typeof(EnemiesApproaching));
+		board.enemiesApproaching2 = Prefab("enemiesApproaching2", typeof(EnemiesApproaching));
+		board.enemiesApproaching3 = Prefab("enemiesApproaching3", typeof(EnemiesApproaching));
 		Cells(Add(typeof(CellFactory)).GetComponent<CellFactory>());
 		Add(typeof(SceneFadeInOut));
 		Add(typeof(GameMusic));

@@ -75,7 +75,7 @@ public static partial class Scenes
 		Add(typeof(ClearPrefs));
 		Add(typeof(DebugPrefs));
 		Add(typeof(SceneFadeInOutTitle3));
-		Add(typeof(LeaderboardButton));
+		WithSprite(Add(typeof(LeaderboardButton)));
 		WithSprite(Add(typeof(ZoneToItems)));
 	}
 

@@ -45,7 +45,10 @@ public class EndlessTests
 		Assert.Contains("  BestEndlessText (0.0, 0.0, 0.0) \"12\"", Scenes.Look());
 		Assert.Equal(1, PlayerPrefs.GetInt("EndlessFlag"));
 		Play.Tap("ZonePlayButton");
-		Play.Wait(8);
+		Play.Wait(5);
+		Assert.Contains("  enemiesApproaching3(Clone) ", Scenes.Look());
+		Play.Wait(3);
+		Assert.Null(GameObject.Find("enemiesApproaching3(Clone)"));
 		Assert.Equal("MainScene", Application.loadedLevelName);
 		Assert.True(GameBoard.endlessMode);
 		Assert.Equal(9, GameBoard.zoneControl);

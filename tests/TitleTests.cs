@@ -63,6 +63,7 @@ public class TitleTests
 		Play.Tap("Title");
 		Play.Wait(2);
 		Assert.NotNull(GameObject.Find("GameCenterController"));
+		Assert.Contains("  LeaderboardButton ", Scenes.Look());
 		Assert.Contains("ShowLeaderboardUI", Output(() => Play.Tap("LeaderboardButton")));
 	}
 
