@@ -300,23 +300,30 @@ public partial class GameBoard : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Teleports the shadow boss from cellIndex to a random empty cell in 0-12, carrying its health
+	/// Teleports the shadow boss from cellIndex to a random empty cell in 0-11, carrying its health
 	/// over. The teleport sound plays before the half second pause.
 	/// </summary>
 	public virtual IEnumerator shadowBossMove(int cellIndex)
 	{
 		var on= true;
-		// Random.Range with int arguments excludes the upper bound, so location is 0-12.
-		int location = Random.Range(0,13);
+		// Random.Range with int arguments excludes the upper bound, so location is 0-11, the
+		// enemy cells.
+		int location = Random.Range(0,12);
 		// Only the first pick is refreshed through GetCellState. Later picks in the loop read
 		// boardState as it already is.
 		GetCellState(location);
 		
+		// With no empty enemy cell the boss stays where it is this turn.
+		var freeCells = 0;
+		for(int i = 0; i < 12; i++)
+			if(boardState[i].cellState==GameCellStates.EMPTY)
+				freeCells++;
+		if(freeCells == 0)
+			yield break;
 		
-		// This loop only ends once an empty cell is picked. If no cell in 0-12 is empty, it never
-		// ends.
+		// This loop only ends once an empty cell is picked; the check above makes sure one exists.
 		while(boardState[location].cellState!=GameCellStates.EMPTY)
-			location = Random.Range(0,13);
+			location = Random.Range(0,12);
 		//Game Cell information about shadow boss is saved.
 		GameCell enemy = boardState[cellIndex];			
 		// The health is saved before the wait so it does not depend on what happens to the old
@@ -345,7 +352,7 @@ public partial class GameBoard : MonoBehaviour {
 			GameCell enemyHP2 = (GameCell)enemy2.GetComponent(typeof(GameCell));
 			enemyHP2.health=HPholder;
 			
-			// Cells 9-12 lie past the nine front cells. Landing there switches the boss to melee.
+			// Cells 9-11 lie past the nine front cells. Landing there switches the boss to melee.
 			if(location>8){
 				bossMelee =on;
 			}

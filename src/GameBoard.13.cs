@@ -92,8 +92,12 @@ public partial class GameBoard : MonoBehaviour
 						self.StartCoroutine_Auto(self.enemyHit(mageFireIndex - 12, mageSkillDamage));
 					}
 					// Counted down once per full sweep, only after all four cells have been
-					// processed; a sweep stopped part way leaves the count unchanged.
-					mageFireTurns--;
+					// processed, and not below 0; a sweep stopped part way leaves the count
+					// unchanged.
+					if (mageFireTurns > 0)
+					{
+						mageFireTurns--;
+					}
 					YieldDefault(1);
 					return false;
 				}

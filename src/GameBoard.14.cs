@@ -121,8 +121,11 @@ public partial class GameBoard : MonoBehaviour
 				{
 					GameBoard.summonerHP += GameBoard.bardHeal;
 				}
-				// Counts down once per complete run, after all flashes.
-				GameBoard.bardHealTurns--;
+				// Counts down once per complete run, after all flashes, and not below 0.
+				if (GameBoard.bardHealTurns > 0)
+				{
+					GameBoard.bardHealTurns--;
+				}
 				YieldDefault(1);
 				return false;
 			}

@@ -31,13 +31,19 @@ public partial class @GameBoard : MonoBehaviour {
 	}
 
 	internal System.Collections.IEnumerator ResetEnemies(int cellIndex){
-		// Picks a random empty cell from 0 to 12 (the upper bound of Random.Range for ints is
-		// exclusive). This loops forever if none of those cells is empty.
-		int targetIndex = Random.Range(0, 13);
+		// Picks a random empty cell from 0 to 11, the enemy cells (the upper bound of Random.Range
+		// for ints is exclusive). With none of those cells empty, the boss stays where it is.
+		int targetIndex = Random.Range(0, 12);
 		GetCellState(targetIndex);
+		int freeCells = 0;
+		for (int i = 0; i < 12; i++)
+		{
+			if (boardState[i].cellState == GameCellStates.EMPTY) freeCells++;
+		}
+		if (freeCells == 0) yield break;
 		while (boardState[targetIndex].cellState != GameCellStates.EMPTY)
 		{
-			targetIndex = Random.Range(0, 13);
+			targetIndex = Random.Range(0, 12);
 		}
 		GameCell sourceCell = boardState[cellIndex];
 		GameCell cell = (GameCell)sourceCell.GetComponent(typeof(GameCell));
@@ -58,7 +64,7 @@ public partial class @GameBoard : MonoBehaviour {
 			GameCell targetCell = boardState[targetIndex];
 			GameCell movedCell = (GameCell)targetCell.GetComponent(typeof(GameCell));
 			movedCell.health = cellHealth;
-			// Landing on cells 9 to 12 sets bossMelee.
+			// Landing on cells 9 to 11 sets bossMelee.
 			if (targetIndex >= 9)
 			{
 				bossMelee = true;

@@ -215,8 +215,10 @@ public partial class GameBoard : MonoBehaviour
 		if (boardState [mageFireIndex - 12].cellState != GameCellStates.EMPTY)
 			StartCoroutine (enemyHit (mageFireIndex - 12, mageSkillDamage));
 		// Each call burns one turn of the effect. Swap starts this coroutine only while
-		// mageFireTurns is nonzero, so the flames end when the count reaches 0.
-		mageFireTurns--;
+		// mageFireTurns is nonzero, so the flames end when the count reaches 0; a second call
+		// still running when it gets there leaves it at 0.
+		if (mageFireTurns > 0)
+			mageFireTurns--;
 	}
 
 	/// <summary>
@@ -449,8 +451,10 @@ public partial class GameBoard : MonoBehaviour
 		if (summonerHP < maxSummonerHP)
 			summonerHP = summonerHP + bardHeal;
 
-		// One tick per call. Swap only starts this while bardHealTurns is nonzero.
-		bardHealTurns--;
+		// One tick per call. Swap only starts this while bardHealTurns is nonzero; a second call
+		// still running when it reaches 0 leaves it at 0.
+		if (bardHealTurns > 0)
+			bardHealTurns--;
 	}
 
 	/// <summary>

@@ -828,7 +828,13 @@ public partial class GameBoard : MonoBehaviour
 		else
 		{
 			// No column is fully empty, so random cells from 0 to 8 are redrawn until an EMPTY one
-			// turns up. The loop only ends once such a cell exists among 0 to 8.
+			// turns up. With no such cell among 0 to 8, nothing spawns this time.
+			var emptyFront = 0;
+			for(var i = 0; i < 9; i++)
+				if(boardState[i].cellState == GameCellStates.EMPTY)
+					emptyFront++;
+			if(emptyFront == 0)
+				yield break;
 			enemyLocation = Random.Range(0,9);
 			GetCellState(enemyLocation);
 			while(boardState[enemyLocation].cellState != GameCellStates.EMPTY)

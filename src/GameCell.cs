@@ -448,9 +448,14 @@ public class GameCell : MonoBehaviour
 	{
 		bool condition4 = true;
 		// The target is positionIndex + 3, one row down. Rows with index up to 8 are skipped, so
-		// only the lowest enemy row, 9-11, strikes heroes at 12-14.
+		// only the lowest enemy row, 9-11, strikes heroes at 12-14; they still clear hasMelee
+		// after the same 3 seconds.
 		if (positionIndex <= 8) 
+		{
+			yield return new WaitForSeconds(3);
+			hasMelee = false;
 			yield break;
+		}
 		if (positionIndex == 10)
 			yield return new WaitForSeconds(0.15f);
 		else if (positionIndex == 11)

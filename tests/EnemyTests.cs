@@ -132,4 +132,26 @@ public class EnemyTests
 		Assert.Equal(new[] { 110f, 255, 100 }, new[] { GameBoard.swordsmanHP, GameBoard.monkHP, GameBoard.bardHP });
 		Assert.False(GameBoard.bossMelee);
 	}
+
+	[Fact]
+	public void TheBossStaysPutWithNoFreeEnemyCellAndNeverTakesAHeroCell()
+	{
+		// Every enemy cell taken, and the swordsman's cell 12 left empty as a fallen hero leaves it.
+		Battle(8);
+		Enemies((0, KNIGHT), (1, KNIGHT), (2, KNIGHT), (3, KNIGHT), (4, KNIGHT), (5, KNIGHT), (6, KNIGHT), (7, KNIGHT), (8, KNIGHT), (9, KNIGHT), (10, KNIGHT), (11, SHADOWBOSS));
+		GameBoard.GAME_BOARD.SetCellState(12, EMPTY);
+		GameBoard.bossMove = true;
+		EnemyAttacks();
+		Assert.Equal(SHADOWBOSS, GameBoard.boardState[11].cellState);
+		Assert.Equal(EMPTY, GameBoard.boardState[12].cellState);
+	}
+
+	[Fact]
+	public void AKnightAboveTheBottomRowIsReadyToStrikeAgainAfterItsTurn()
+	{
+		Battle(4);
+		Enemies((7, KNIGHT));
+		EnemyAttacks();
+		Assert.False(GameBoard.boardState[7].hasMelee);
+	}
 }
