@@ -59,7 +59,7 @@ public static partial class Scenes
 			typeof(CheckMarkBoost2A), typeof(CheckMarkBoost2B), typeof(CheckMarkBoost2C), typeof(CheckMarkBoost2D),
 			typeof(CheckMarkBoost3A), typeof(CheckMarkBoost3B), typeof(CheckMarkBoost3C), typeof(CheckMarkBoost3D),
 			typeof(CheckMarkBoost4A), typeof(CheckMarkBoost4B), typeof(CheckMarkBoost4C), typeof(CheckMarkBoost4D),
-			typeof(XMarkBoost1A), typeof(XmarkBoost1B), typeof(XMarkBoost1C), typeof(XMarkBoost2A), typeof(XMarkBoost2B), typeof(XMarkBoost2C),
+			typeof(XMarkBoost1A), typeof(XMarkBoost1B), typeof(XMarkBoost1C), typeof(XMarkBoost2A), typeof(XMarkBoost2B), typeof(XMarkBoost2C),
 			typeof(XMarkBoost3A), typeof(XMarkBoost3B), typeof(XMarkBoost3C), typeof(XMarkBoost4A), typeof(XMarkBoost4B), typeof(XMarkBoost4C),
 			typeof(BoostsPop), typeof(BoostsPopBack), typeof(BoostBackPressed) })
 			Add(t);

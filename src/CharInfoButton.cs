@@ -14,15 +14,14 @@ public class CharInfoButton : MonoBehaviour
 	{
 		bool infoTrue = true;
 		
-		// The two checks are not exclusive: when the panel is open and a hero is picked, the
-		// second check runs last and turns the button back on.
+		// The button shows only while a hero is picked and the panel is closed.
 		if (((bool)CharPopUpMaster.showCharInfo == (bool)infoTrue) 
 					|| (CharPopUpMaster.charSelected == 0))
 		{
 			GetComponent<Renderer>().enabled = false;
 			GetComponent<Collider2D>().enabled = false;
 		}
-		if (CharPopUpMaster.charSelected >= 1)
+		else if (CharPopUpMaster.charSelected >= 1)
 		{
 			GetComponent<Renderer>().enabled = true;
 			GetComponent<Collider2D>().enabled = true;

@@ -5,6 +5,7 @@ using System.Collections;
 public class DragonAnims : MonoBehaviour {
 
 	public Animator dragAnims;
+	public bool dead;
 
 	public void Start () {
 
@@ -31,15 +32,16 @@ public class DragonAnims : MonoBehaviour {
 		GameBoard.dragShootAnim = false;
 		dragAnims.SetInteger("DragonAnims", 1);
 		
-		// Returns to the idle state after half a second; a death set in that window is overwritten
-		// with 0.
+		// Returns to the idle state after half a second, unless the dragon died in that window.
 		yield return new WaitForSeconds(0.5F);
+		if (!dead)
 		dragAnims.SetInteger("DragonAnims", 0);
 	}
 	
 	public void Die (){
 		// The flag is cleared so the death state is set once per request.
 		GameBoard.dragonDie = false;
+		dead = true;
 		dragAnims.SetInteger("DragonAnims", 2);
 	}
 }

@@ -69,8 +69,7 @@ public class DruidAnims : MonoBehaviour {
 		{StartCoroutine(PositionCheck());
 		locationCheck=false;}
 
-	// Walk is restarted every frame while werewolfWalkAnim stays true, so each frame adds another
-	// 8.4 second coroutine.
+	// Walk clears werewolfWalkAnim as it starts, so one request starts one 8.4 second walk.
 	if(GameBoard.werewolfWalkAnim==true)
 		StartCoroutine(Walk());
 
@@ -98,6 +97,8 @@ public class DruidAnims : MonoBehaviour {
 
 	public virtual IEnumerator Walk() {
 	
+	// The flag is cleared first so Update starts this coroutine only once per walk.
+	GameBoard.werewolfWalkAnim = false;
 	anim.SetInteger("werewolfAnims", 3);
 	yield return new WaitForSeconds (0.2f);
 

@@ -50,8 +50,8 @@ public class GuardianAnims : MonoBehaviour
         // only one animation.
         if (GameBoard.swordsmanShootAnim == true) StartCoroutine(Shoot());
         if (GameBoard.swordsmanSkillAnim == true) StartCoroutine(Skill());
-        // locationCheck lets the position snap run only once per object, even though Walk starts
-        // again every frame while the flag stays set.
+        // locationCheck lets the position snap run only once per object; Walk clears the walk flag
+        // as it starts.
         if (GameBoard.swordsmanWalkAnim == true && locationCheck == true)
         {
             StartCoroutine(PositionCheck());
@@ -80,6 +80,8 @@ public class GuardianAnims : MonoBehaviour
 
     public virtual IEnumerator Walk()
     {
+        // The flag is cleared first so Update starts this coroutine only once per walk.
+        GameBoard.swordsmanWalkAnim = false;
         anim.SetInteger("swordsmanAnims", 3);
         yield return new WaitForSeconds(0.2f); //0.2 second delay
         moveUp = true;

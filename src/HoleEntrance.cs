@@ -14,7 +14,7 @@ public class HoleEntrance : MonoBehaviour
 		
 		// Higher positions get a lower sorting order; below y 140 the existing order is kept.
 		if(transform.position.y >= 240) myRend.sortingOrder = 8;
-		else if(transform.position.y >= 140 && transform.position.y <= 239) 
+		else if(transform.position.y >= 140 && transform.position.y < 240) 
 		myRend.sortingOrder = 10;
 	}
 	

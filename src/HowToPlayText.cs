@@ -7,6 +7,7 @@ public class HowToPlayText : MonoBehaviour {
 	void Start()
 	{
 		float alpha1 = 1;
+		alpha = alpha1;
 		Color input = GetComponent<Renderer>().material.color;
 		float alpha2;
 		input.a = alpha2 = alpha1;

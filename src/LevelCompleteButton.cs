@@ -16,8 +16,9 @@ void Update() {
 
 IEnumerator OnMouseDown() {
 		
-	// Hidden at once so a second tap cannot be seen as active.
+	// Hidden, and its collider off, at once so a second tap does nothing.
 	renderer.enabled = false;
+	collider2D.enabled = false;
 	
 	if (GameBoard.charUnlocked == false)
 	{

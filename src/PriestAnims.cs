@@ -46,8 +46,7 @@ public class PriestAnims : MonoBehaviour
         if (GameBoard.bardHP <= 39) bardRend.color = Color.Lerp(colorA, colorB, Mathf.PingPong(Time.time * speed, 1)); // Change the usual to red if hp is 20% or less.
         if (GameBoard.bardShootAnim == true) StartCoroutine(Shoot());
         if (GameBoard.bardSkillAnim == true) StartCoroutine(Skill());
-        // locationCheck makes the position snap run once, while Walk is started again on every
-        // frame that the flag is set.
+        // locationCheck makes the position snap run once; Walk clears the walk flag as it starts.
         if (GameBoard.bardWalkAnim == true && locationCheck == true)
         {
             StartCoroutine(PositionCheck());
@@ -77,6 +76,8 @@ public class PriestAnims : MonoBehaviour
 
     public virtual IEnumerator Walk()
     {
+        // The flag is cleared first so Update starts this coroutine only once per walk.
+        GameBoard.bardWalkAnim = false;
         bardAnims.SetInteger("bardAnims", 3);
         yield return new WaitForSeconds(0.2f); //0.2 second delay
         moveUp = true;

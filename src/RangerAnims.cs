@@ -85,6 +85,8 @@ public class RangerAnims : MonoBehaviour
 
     public virtual IEnumerator Walk()
     {
+        // The flag is cleared first so Update starts this coroutine only once per walk.
+        GameBoard.monkWalkAnim = false;
         monkAnims.SetInteger("monkAnims", 3);
         yield return new WaitForSeconds(0.2F);
         moveUp = true;

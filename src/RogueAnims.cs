@@ -83,6 +83,8 @@ public class RogueAnims : MonoBehaviour
 
     public virtual IEnumerator Walk()
     {
+        // The flag is cleared first so Update starts this coroutine only once per walk.
+        GameBoard.archerWalkAnim = false;
         archerAnims.SetInteger("archerAnims", 3);
         yield return new WaitForSeconds(0.2F);
         moveUp = true;

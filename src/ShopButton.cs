@@ -40,7 +40,7 @@ public class ShopButton : MonoBehaviour
 			zero = 0;
 			color2 = renderer.material.color;
 			float f3;
-			color2.a = f3 = zero;
+			color2.a = f3 = alpha = zero;
 			Color color4;
 			renderer.material.color = color4 = color2;
 		}

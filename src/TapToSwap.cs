@@ -30,7 +30,7 @@ public class TapToSwap : MonoBehaviour
 		Color color;
 		float f2;
 		Color color2;
-		// Appears on tap pages below 7, except page 4.
+		// Appears on tap pages below 7, except page 4, and is hidden on every other page.
 		if(GameBoard.tutorialPageTap == yes && GameBoard.tutorialPage != 4 && GameBoard.tutorialPage < 7 && onOff == yes){
      		renderer.enabled = true;
 	    	alpha = Mathf.MoveTowards(alpha, 1f, 0.02f);
@@ -41,7 +41,7 @@ public class TapToSwap : MonoBehaviour
 		    Color color3;
 		    renderer.material.color = color3 = color;
 		}
-		else if(GameBoard.tutorialPageTap == false || onOff == false ){
+		else{
 			f2 = 0;
 			color2 = renderer.material.color;
 			float f4;

@@ -60,7 +60,7 @@ public class ThiefAnims : MonoBehaviour {
 			StartCoroutine (PositionCheck ());
 			locationCheck = false;
 		}
-		// Walk is not guarded and starts again on every frame that mageWalkAnim stays true.
+		// Walk clears mageWalkAnim as it starts, so one request starts one walk.
 		if (GameBoard.mageWalkAnim == true) StartCoroutine (Walk ());
 
 		//initial animation of transform
@@ -82,6 +82,8 @@ public class ThiefAnims : MonoBehaviour {
 	}
 
 	IEnumerator Walk (){
+		// The flag is cleared first so Update starts this coroutine only once per walk.
+		GameBoard.mageWalkAnim = false;
 		anim.SetInteger("mageAnims", 3);
 		yield return new WaitForSeconds (.2f);
 		moveUp = true;

@@ -40,7 +40,7 @@ public class TitleScreenSong : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		//enable music after fade in
-		if(GameBoard.audioOn == true && fadeAudio == true && GameBoard.musicOn == true) audio.volume = .9f;
+		if(fadeAudio == true && GameBoard.musicOn == true) audio.volume = .9f;
 		// Music off mutes on every frame, and this runs after the line that restores the volume.
 		if (GameBoard.musicOn == false) audio.volume = 0;
 	}

@@ -23,6 +23,8 @@ public class TutorialPage1 : MonoBehaviour
 
 		if (GameBoard.tutorialPage == 1 && GameBoard.tutorialStart == on)
 		{
+			// Re-enabled each frame because leaving the page disables it.
+			renderer.enabled = true;
 			// Alpha rises by 0.05 per frame, so a full fade from 0 to 1 takes 20 frames.
 			alpha = Mathf.MoveTowards(alpha, 1f, 0.05f);
 			float a = alpha;

@@ -95,6 +95,8 @@ public class VampireAnims : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator Walk ()
 	{
+		// The flag is cleared first so Update starts this coroutine only once per walk.
+		GameBoard.summonerWalkAnim = false;
 		anim.SetInteger("summonerAnims", 3);
 		yield return new WaitForSeconds (0.2f);
 		moveUp = true;

@@ -73,8 +73,8 @@ public class WizardAnims : MonoBehaviour
 		if (GameBoard.alchemistSkillAnim == true)
 			StartCoroutine(Skill());
 
-		// locationCheck makes PositionCheck run only once per object, while Walk restarts on every
-		// frame the walk flag stays set.
+		// locationCheck makes PositionCheck run only once per object; Walk clears the walk flag as
+		// it starts.
 		if (GameBoard.alchemistWalkAnim == true && locationCheck == true)
 		{
 			StartCoroutine(PositionCheck());
@@ -114,6 +114,8 @@ public class WizardAnims : MonoBehaviour
 	/// </summary>
 	IEnumerator Walk()
 	{
+		// The flag is cleared first so Update starts this coroutine only once per walk.
+		GameBoard.alchemistWalkAnim = false;
 		anim.SetInteger("alchemistAnims", 3);
 		yield return new WaitForSeconds(.2f);
 		moveUp = true;

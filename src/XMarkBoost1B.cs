@@ -4,7 +4,7 @@ using UnityEngine;
 /// Marks the middle health boost step when the stars left cannot pay for it: 2 at level 0, 1 at
 /// level 1.
 /// </summary>
-public class XmarkBoost1B : MonoBehaviour
+public class XMarkBoost1B : MonoBehaviour
 {
 	
 

@@ -14,8 +14,9 @@ public class zoneDifficultyArrow4 : MonoBehaviour
 	public virtual void Update() 
 	{	
 		var playerIsInZone = true;
-			 // Level 4 needs no earned star; it is clickable whenever the zone panel is open.
-			 if (ZoneSelect.showZoneInfo == playerIsInZone) collider2D.enabled = true;
+			 // Level 4 is clickable in zones 1 to 4 only once that zone's third quest star equals 1.
+			 if (ZoneSelect.showZoneInfo == playerIsInZone && (ZoneSelect.zoneSelected == 1 && GameBoard.quest1star3 == 1 || ZoneSelect.zoneSelected == 2 && GameBoard.quest2star3 == 1
+			  || ZoneSelect.zoneSelected == 3 && GameBoard.quest3star3 == 1 || ZoneSelect.zoneSelected == 4 && GameBoard.quest4star3 == 1)) collider2D.enabled = true;
 		if (ZoneSelect.showZoneInfo == false)
 		{
 			collider2D.enabled = false;

@@ -36,6 +36,13 @@ public class LevelEndTests
 		return Scenes.Look().Contains("  " + name + " ");
 	}
 
+	// Where the party's art stands: the swordsman's, mage's, monk's and bard's.
+	static float[] Heights()
+	{
+		return System.Array.ConvertAll(new[] { "GuardianAnims", "ThiefAnims", "RangerAnims", "PriestAnims" },
+			name => GameObject.Find(name).transform.position.y);
+	}
+
 	[Fact]
 	public void ClearingZoneOneSavesItsStarProgressAndTheArcherThenTheMapShowsThem()
 	{
@@ -47,12 +54,19 @@ public class LevelEndTests
 		Assert.Equal(0, PlayerPrefs.GetInt("Quest1Star2"));
 		Assert.Equal(new[] { "progress ACHIEVEMENT_ID_QUEST1 100" }, Social.reports.ToArray());
 		Assert.True(Shows("Quest1StarFade") && Shows("QuestReward1") && !Shows("Quest2StarFade"));
+		// The heroes walk up off the board once, and then stand.
+		Play.Wait(3);
+		float[] walked = Heights();
+		Play.Wait(1);
+		Assert.Equal(walked, Heights());
+		Assert.True(walked[2] > 0);
 
-		// OK shows the archer's unlock popup; its OK goes back to the map.
+		// OK shows the archer's unlock popup and takes no second tap; the popup's OK goes back to
+		// the map.
 		Play.Tap("LevelCompleteButton");
 		Play.Wait(1);
 		Assert.True(Shows("ArcherDestroyPop") && !Shows("Quest1StarFade"));
-		Play.Tap("LevelCompleteButton", 2);
+		Play.Tap("LevelCompleteButton");
 		Play.Wait(4);
 		Assert.Equal("ZoneSelect", Application.loadedLevelName);
 		Assert.True(Shows("Level1YellowFlag") && Shows("Level2Flag"));

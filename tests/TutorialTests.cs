@@ -54,6 +54,19 @@ public class TutorialTests
 		Assert.True(GameBoard.canMove);
 	}
 
+	[Fact]
+	public void TheBooksLeftPageTurnsBackToAPageThatShowsAgain()
+	{
+		Tutorial();
+		Pages(5);
+		Assert.Equal(2, GameBoard.tutorialPage);
+		Assert.False(Play.Find<Renderer>("TutorialPage1").enabled);
+		Play.Tap("TutorialBookLeft");
+		Play.Wait(0.5f);
+		Assert.Equal(1, GameBoard.tutorialPage);
+		Assert.True(Play.Find<Renderer>("TutorialPage1").enabled);
+	}
+
 	// The lead (index 15) takes no tap before page 8, first or second; on page 8 a swap must
 	// take the lead.
 	[Fact]
