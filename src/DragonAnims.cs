@@ -35,7 +35,7 @@ public class DragonAnims : MonoBehaviour {
 		// Returns to the idle state after half a second, unless the dragon died in that window.
 		yield return new WaitForSeconds(0.5F);
 		if (!dead)
-		dragAnims.SetInteger("DragonAnims", 0);
+			dragAnims.SetInteger("DragonAnims", 0);
 	}
 	
 	public void Die (){
