@@ -814,11 +814,11 @@ public partial class GameBoard : MonoBehaviour {
 		if (summonerHP > maxSummonerHP)
 		summonerHP = maxSummonerHP;
 		
-		// Any hero at zero or below ends the game, whether or not that hero is on the board,
-		// because every hero's HP is checked. The playerDead check keeps gameOver from starting
+		// Any hero of the party at zero or below ends the game; heroes outside it (a bomb hurts
+		// them too) are not counted. The playerDead check keeps gameOver from starting
 		// again each frame, provided gameOver sets that flag.
-		if (swordsmanHP <= 0 || monkHP <= 0 || bardHP <= 0 || archerHP <= 0 || mageHP <= 0 || alchemistHP <= 0
-		|| werewolfHP <= 0 || summonerHP <= 0)
+		if ((selectedChar1 && swordsmanHP <= 0) || (selectedChar3 && monkHP <= 0) || (selectedChar4 && bardHP <= 0) || (selectedChar5 && archerHP <= 0) || (selectedChar2 && mageHP <= 0) || (selectedChar7 && alchemistHP <= 0)
+		|| (selectedChar6 && werewolfHP <= 0) || (selectedChar8 && summonerHP <= 0))
 		if (playerDead == false)
 		StartCoroutine(gameOver());
 	}

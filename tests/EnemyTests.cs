@@ -75,8 +75,11 @@ public class EnemyTests
 		Play.Swap("MAGE(Clone)", "MONK(Clone)", 4);
 		Assert.Equal(1, GameBoard.boardState[0].bombTimer);
 		Assert.Equal(new[] { 160f, 100, 280, 100 }, new[] { GameBoard.swordsmanHP, GameBoard.mageHP, GameBoard.monkHP, GameBoard.bardHP });
+		// The archer is not in the party, so the blast that fells him ends nothing.
+		GameBoard.archerHP = 5;
 		Play.Swap("MAGE(Clone)", "MONK(Clone)", 4);
 		Assert.Equal(new[] { 150f, 90, 270, 100 }, new[] { GameBoard.swordsmanHP, GameBoard.mageHP, GameBoard.monkHP, GameBoard.bardHP });
+		Assert.False(GameBoard.playerDead);
 		Assert.Equal(EMPTY, GameBoard.boardState[0].cellState);
 	}
 
