@@ -386,9 +386,9 @@ public partial class GameBoard : MonoBehaviour
             SetCellState(cellIndex - 3, GameCellStates.DRAGON);
             SetCellPositionWithIndex(boardState[cellIndex - 3], cellIndex - 3);
             dragonIndex = (cellIndex - 3);
+            dragonTurns = 3;
             yield return new WaitForSeconds(0.5f);
 
-            dragonTurns = 3;
             StartCoroutine(dragonAttack(dragonIndex));
             dragShootAnim = true;
         }
@@ -464,9 +464,12 @@ public partial class GameBoard : MonoBehaviour
     
     public virtual IEnumerator dragonKill()
     {
+        GameCell dragon = boardState[dragonIndex];
         if (audioOn == true) audio.PlayOneShot(dragonDieSFX, 0.5f);
         yield return new WaitForSeconds(0.5f);
         dragonDie = false; 
+        // A new summon during the wait has already taken this dragon's place; it stays.
+        if (boardState[dragonIndex] != dragon) yield break;
         SetCellState(dragonIndex, GameCellStates.EMPTY);
         SetCellPositionWithIndex(boardState[dragonIndex], dragonIndex);
         dragonIndex = 0;
@@ -606,6 +609,8 @@ public partial class GameBoard : MonoBehaviour
         enemyHPcolor.hpDamaged = true;
         yield return new WaitForSeconds(0.1f);
         enemyHPcolor.hpDamaged = false;
+        // Another hit in the same frame may have killed this enemy during the wait.
+        if (boardState[cellIndex].cellState == GameCellStates.EMPTY) yield break;
 
         enemyHP.health = enemyHP.health - playerDamage;
 

@@ -66,6 +66,41 @@ public class SkillTests
 	}
 
 	[Fact]
+	public void TwoHitsLandingOnOneEnemyInTheSameFrameCountOneKill()
+	{
+		// The dragon, summoned at 9, and the mage, out of the lead to 12, both hit the frog at 6 in
+		// one frame; the monk fells the wolf at 11: two kills.
+		Battle("summoner");
+		Play.Swap("SUMMONER(Clone)", "SWORDSMAN(Clone)", 4);
+		Play.Swap("SWORDSMAN(Clone)", "MAGE(Clone)", 4);
+		Play.Swap("MAGE(Clone)", "SUMMONER(Clone)", 4);
+		Assert.Equal(EMPTY, GameBoard.boardState[11].cellState);
+		Assert.Equal(2, GameBoard.levelKilled);
+	}
+
+	[Theory]
+	// Tapped 0.1 s apart as soon as the heroes can move, the swap comes before the turn's end
+	// check; tapped 0.5 s apart a little later, while the last dragon is leaving.
+	[InlineData(2.7f, 0.1f)]
+	[InlineData(2.8f, 0.5f)]
+	public void ADragonSummonedAsSoonAsTheLastOneIsLeavingStays(float wait, float tapGap)
+	{
+		// The first dragon's third attack comes with the summoner's swap back into the lead; the
+		// summoner is swapped out again at once, to 12 under the free 9.
+		Battle("summoner");
+		Play.Swap("SUMMONER(Clone)", "MAGE(Clone)", 4);
+		Play.Swap("SWORDSMAN(Clone)", "MONK(Clone)", 4);
+		Play.Swap("SUMMONER(Clone)", "MAGE(Clone)", wait);
+		Play.Tap("SUMMONER(Clone)");
+		Play.Wait(tapGap);
+		Play.Tap("MONK(Clone)");
+		Play.Wait(4);
+		Assert.Equal(DRAGON, GameBoard.boardState[9].cellState);
+		Assert.Equal(9, GameBoard.dragonIndex);
+		Assert.Equal(2, GameBoard.dragonTurns);
+	}
+
+	[Fact]
 	public void TheMonksKickKnocksItsTargetBackAsFarAsTheColumnIsFree()
 	{
 		// The monk takes the lead first (the bard's song plays); then a knight at 10 with 7 free
