@@ -16,8 +16,8 @@ public class Level3 : MonoBehaviour
 
     public virtual void Update()
     {
-        // It hides only when zoneControl is 3; other values leave the renderer as it is.
-        if (GameBoard.zoneControl == 3 && control2 == false) changeOff();
+        // It hides for any zoneControl other than 2.
+        if (GameBoard.zoneControl != 2 && control2 == false) changeOff();
         if (GameBoard.zoneControl == 2 && control == false) change();
     }
 
