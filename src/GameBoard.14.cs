@@ -87,39 +87,39 @@ public partial class GameBoard : MonoBehaviour
 					}
 				}
 				// Every wounded unit is healed once per run, whether or not it stood in a healing
-				// cell. The only check is HP below max, so HP can pass the max. Example: max 100,
-				// HP 95, bardHeal 10 gives 105.
+				// cell. A unit below max is healed up to its max. Example: max 100, HP 95,
+				// bardHeal 10 gives 100.
 				if (!(GameBoard.swordsmanHP >= GameBoard.maxSwordsmanHP))
 				{
-					GameBoard.swordsmanHP += GameBoard.bardHeal;
+					GameBoard.swordsmanHP = Mathf.Min(GameBoard.swordsmanHP + GameBoard.bardHeal, GameBoard.maxSwordsmanHP);
 				}
 				if (!(GameBoard.monkHP >= GameBoard.maxMonkHP))
 				{
-					GameBoard.monkHP += GameBoard.bardHeal;
+					GameBoard.monkHP = Mathf.Min(GameBoard.monkHP + GameBoard.bardHeal, GameBoard.maxMonkHP);
 				}
 				if (!(GameBoard.bardHP >= GameBoard.maxBardHP))
 				{
-					GameBoard.bardHP += GameBoard.bardHeal;
+					GameBoard.bardHP = Mathf.Min(GameBoard.bardHP + GameBoard.bardHeal, GameBoard.maxBardHP);
 				}
 				if (!(GameBoard.archerHP >= GameBoard.maxArcherHP))
 				{
-					GameBoard.archerHP += GameBoard.bardHeal;
+					GameBoard.archerHP = Mathf.Min(GameBoard.archerHP + GameBoard.bardHeal, GameBoard.maxArcherHP);
 				}
 				if (!(GameBoard.mageHP >= GameBoard.maxMageHP))
 				{
-					GameBoard.mageHP += GameBoard.bardHeal;
+					GameBoard.mageHP = Mathf.Min(GameBoard.mageHP + GameBoard.bardHeal, GameBoard.maxMageHP);
 				}
 				if (!(GameBoard.alchemistHP >= GameBoard.maxAlchemistHP))
 				{
-					GameBoard.alchemistHP += GameBoard.bardHeal;
+					GameBoard.alchemistHP = Mathf.Min(GameBoard.alchemistHP + GameBoard.bardHeal, GameBoard.maxAlchemistHP);
 				}
 				if (!(GameBoard.werewolfHP >= GameBoard.maxWerewolfHP))
 				{
-					GameBoard.werewolfHP += GameBoard.bardHeal;
+					GameBoard.werewolfHP = Mathf.Min(GameBoard.werewolfHP + GameBoard.bardHeal, GameBoard.maxWerewolfHP);
 				}
 				if (!(GameBoard.summonerHP >= GameBoard.maxSummonerHP))
 				{
-					GameBoard.summonerHP += GameBoard.bardHeal;
+					GameBoard.summonerHP = Mathf.Min(GameBoard.summonerHP + GameBoard.bardHeal, GameBoard.maxSummonerHP);
 				}
 				// Counts down once per complete run, after all flashes, and not below 0.
 				if (GameBoard.bardHealTurns > 0)

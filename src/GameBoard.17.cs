@@ -74,39 +74,39 @@ public partial class GameBoard : MonoBehaviour
 					{
 						yield return wait;
 					}
-					// HP below max gets the full bardHeal with no cap, so HP can end above max; a
-					// hero at or above max gets nothing.
+					// HP below max gets bardHeal up to its max; a hero at or above max gets
+					// nothing.
 					if (swordsmanHP < maxSwordsmanHP)
 					{
-						swordsmanHP += bardHeal;
+						swordsmanHP = Mathf.Min(swordsmanHP + bardHeal, maxSwordsmanHP);
 					}
 					if (monkHP < maxMonkHP)
 					{
-						monkHP += bardHeal;
+						monkHP = Mathf.Min(monkHP + bardHeal, maxMonkHP);
 					}
 					if (bardHP < maxBardHP)
 					{
-						bardHP += bardHeal;
+						bardHP = Mathf.Min(bardHP + bardHeal, maxBardHP);
 					}
 					if (archerHP < maxArcherHP)
 					{
-						archerHP += bardHeal;
+						archerHP = Mathf.Min(archerHP + bardHeal, maxArcherHP);
 					}
 					if (mageHP < maxMageHP)
 					{
-						mageHP += bardHeal;
+						mageHP = Mathf.Min(mageHP + bardHeal, maxMageHP);
 					}
 					if (alchemistHP < maxAlchemistHP)
 					{
-						alchemistHP += bardHeal;
+						alchemistHP = Mathf.Min(alchemistHP + bardHeal, maxAlchemistHP);
 					}
 					if (werewolfHP < maxWerewolfHP)
 					{
-						werewolfHP += bardHeal;
+						werewolfHP = Mathf.Min(werewolfHP + bardHeal, maxWerewolfHP);
 					}
 					if (summonerHP < maxSummonerHP)
 					{
-						summonerHP += bardHeal;
+						summonerHP = Mathf.Min(summonerHP + bardHeal, maxSummonerHP);
 					}
 					bardHealTurns = 2;
 					UnityEngine.Object.Instantiate(agy.greenNotes, new Vector2(-90f, -80f), Quaternion.identity);

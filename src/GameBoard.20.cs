@@ -311,9 +311,8 @@ public partial class GameBoard : MonoBehaviour
 			}
 
 			/// <summary>
-			/// Waits 1 s, then heals every occupied cell by a flat 10. This can overshoot the cap,
-			/// for example 95 + 10 = 105 when the maximum is 100, because the only check is that
-			/// health is still below maxEnemyHealth.
+			/// Waits 1 s, then heals every occupied cell below maxEnemyHealth by a flat 10, up to
+			/// that maximum: 95 + 10 gives 100 when the maximum is 100.
 			/// </summary>
 			public override bool MoveNext()
 			{
@@ -332,7 +331,7 @@ public partial class GameBoard : MonoBehaviour
 							cellData = (GameCell) cell.GetComponent(typeof(GameCell));
 							if (!(cellData.health >= cellData.maxEnemyHealth))
 							{
-								cellData.health = cellData.health + 10;
+								cellData.health = Mathf.Min(cellData.health + 10, cellData.maxEnemyHealth);
 								UnityEngine.Object.Instantiate(board.healEffect, new Vector2(cellData.posX, cellData.posY + 5), Quaternion.identity);
 							}
 						}

@@ -432,24 +432,24 @@ public partial class GameBoard : MonoBehaviour
 			summonerGreen = false;
 		}
 
-		// A hero below max gets the full bardHeal with no clamp, so HP can go over max. Example:
-		// max 100, HP 98, heal 5 gives 103. Heroes not on the board are healed too.
+		// A hero below max gets bardHeal up to its max. Example: max 100, HP 98, heal 5 gives
+		// 100. Heroes not on the board are healed too.
 		if (swordsmanHP < maxSwordsmanHP)
-			swordsmanHP = swordsmanHP + bardHeal;
+			swordsmanHP = Mathf.Min(swordsmanHP + bardHeal, maxSwordsmanHP);
 		if (monkHP < maxMonkHP)
-			monkHP = monkHP + bardHeal;
+			monkHP = Mathf.Min(monkHP + bardHeal, maxMonkHP);
 		if (bardHP < maxBardHP)
-			bardHP = bardHP + bardHeal;
+			bardHP = Mathf.Min(bardHP + bardHeal, maxBardHP);
 		if (archerHP < maxArcherHP)
-			archerHP = archerHP + bardHeal;
+			archerHP = Mathf.Min(archerHP + bardHeal, maxArcherHP);
 		if (mageHP < maxMageHP)
-			mageHP = mageHP + bardHeal;
+			mageHP = Mathf.Min(mageHP + bardHeal, maxMageHP);
 		if (alchemistHP < maxAlchemistHP)
-			alchemistHP = alchemistHP + bardHeal;
+			alchemistHP = Mathf.Min(alchemistHP + bardHeal, maxAlchemistHP);
 		if (werewolfHP < maxWerewolfHP)
-			werewolfHP = werewolfHP + bardHeal;
+			werewolfHP = Mathf.Min(werewolfHP + bardHeal, maxWerewolfHP);
 		if (summonerHP < maxSummonerHP)
-			summonerHP = summonerHP + bardHeal;
+			summonerHP = Mathf.Min(summonerHP + bardHeal, maxSummonerHP);
 
 		// One tick per call. Swap only starts this while bardHealTurns is nonzero; a second call
 		// still running when it reaches 0 leaves it at 0.

@@ -268,17 +268,16 @@ public partial class GameBoard : MonoBehaviour {
 				summonerGreen = false;
 			}
 			
-			// Max HP is checked only before the heal is added, so HP can pass its max. For
-			// example, with 95 of 100 HP and a heal of 10, HP becomes 105. Every character is
-			// healed whether or not it appears in cells 12 to 15.
-			if(swordsmanHP < maxSwordsmanHP) swordsmanHP += bardHeal;
-			if(monkHP < maxMonkHP) monkHP += bardHeal;
-			if(bardHP < maxBardHP) bardHP += bardHeal;
-			if(archerHP < maxArcherHP) archerHP += bardHeal;
-			if(mageHP < maxMageHP) mageHP += bardHeal;
-			if(alchemistHP < maxAlchemistHP) alchemistHP += bardHeal;
-			if(werewolfHP < maxWerewolfHP) werewolfHP += bardHeal;
-			if(summonerHP < maxSummonerHP) summonerHP += bardHeal;
+			// A heal stops at the character's max HP: with 95 of 100 HP and a heal of 10, HP
+			// becomes 100. Every character is healed whether or not it appears in cells 12 to 15.
+			if(swordsmanHP < maxSwordsmanHP) swordsmanHP = Mathf.Min(swordsmanHP + bardHeal, maxSwordsmanHP);
+			if(monkHP < maxMonkHP) monkHP = Mathf.Min(monkHP + bardHeal, maxMonkHP);
+			if(bardHP < maxBardHP) bardHP = Mathf.Min(bardHP + bardHeal, maxBardHP);
+			if(archerHP < maxArcherHP) archerHP = Mathf.Min(archerHP + bardHeal, maxArcherHP);
+			if(mageHP < maxMageHP) mageHP = Mathf.Min(mageHP + bardHeal, maxMageHP);
+			if(alchemistHP < maxAlchemistHP) alchemistHP = Mathf.Min(alchemistHP + bardHeal, maxAlchemistHP);
+			if(werewolfHP < maxWerewolfHP) werewolfHP = Mathf.Min(werewolfHP + bardHeal, maxWerewolfHP);
+			if(summonerHP < maxSummonerHP) summonerHP = Mathf.Min(summonerHP + bardHeal, maxSummonerHP);
 			bardHealTurns = 2;
 			
 			// The note effects use fixed screen positions, not cell positions.

@@ -253,14 +253,14 @@ public partial class GameBoard : MonoBehaviour
                 summonerGreen = false;
             }
 
-            if (swordsmanHP < maxSwordsmanHP) swordsmanHP += alchemistHeal;
-            if (monkHP < maxMonkHP) monkHP += alchemistHeal;
-            if (bardHP < maxBardHP) bardHP += alchemistHeal;
-            if (archerHP < maxArcherHP) archerHP += alchemistHeal;
-            if (mageHP < maxMageHP) mageHP += alchemistHeal;
-            if (alchemistHP < maxAlchemistHP) alchemistHP += alchemistHeal;
-            if (werewolfHP < maxWerewolfHP) werewolfHP += alchemistHeal;
-            if (summonerHP < maxSummonerHP) summonerHP += alchemistHeal;
+            if (swordsmanHP < maxSwordsmanHP) swordsmanHP = Mathf.Min(swordsmanHP + alchemistHeal, maxSwordsmanHP);
+            if (monkHP < maxMonkHP) monkHP = Mathf.Min(monkHP + alchemistHeal, maxMonkHP);
+            if (bardHP < maxBardHP) bardHP = Mathf.Min(bardHP + alchemistHeal, maxBardHP);
+            if (archerHP < maxArcherHP) archerHP = Mathf.Min(archerHP + alchemistHeal, maxArcherHP);
+            if (mageHP < maxMageHP) mageHP = Mathf.Min(mageHP + alchemistHeal, maxMageHP);
+            if (alchemistHP < maxAlchemistHP) alchemistHP = Mathf.Min(alchemistHP + alchemistHeal, maxAlchemistHP);
+            if (werewolfHP < maxWerewolfHP) werewolfHP = Mathf.Min(werewolfHP + alchemistHeal, maxWerewolfHP);
+            if (summonerHP < maxSummonerHP) summonerHP = Mathf.Min(summonerHP + alchemistHeal, maxSummonerHP);
         }
 
         if (alchemistSkill == true) yield break;

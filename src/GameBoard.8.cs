@@ -19,10 +19,10 @@ public partial class GameBoard : MonoBehaviour
 			{
 				GameCell enemy = boardState[i];
 				GameCell enemyHP = (GameCell) enemy.GetComponent(typeof(GameCell));
-				// Heal is a flat 10 with no clamp, so health at 95 of a max of 100 ends at 105.
+				// Heal is a flat 10 up to the max, so health at 95 of a max of 100 ends at 100.
 				if(!(enemyHP.health >= enemyHP.maxEnemyHealth))
 				{
-					enemyHP.health = enemyHP.health + 10;
+					enemyHP.health = Mathf.Min(enemyHP.health + 10, enemyHP.maxEnemyHealth);
 					Instantiate(healEffect, new Vector2(enemyHP.posX, enemyHP.posY + 5), Quaternion.identity);
 				}
 			}

@@ -533,8 +533,8 @@ public partial class GameBoard : MonoBehaviour {
 		endlessWave = 1;
 		
 		// Upgrades are applied only outside endless mode. They multiply or add to static fields
-		// that are never reset here, so each Start outside endless mode raises them again from the
-		// values already held.
+		// that are not reset here: restartGame, which every way out of MainScene runs, sets them
+		// back to their base values, so each Start raises them from those.
 		if (endlessMode == false)
 		{
 		
@@ -788,8 +788,8 @@ public partial class GameBoard : MonoBehaviour {
 		if (enemiesLeft < 0)
 		enemiesLeft = 0;
 		
-		// Heals may push HP above the maximum; these checks trim it back once per frame rather
-		// than at each heal.
+		// The cell-15 and tutorial heals may push HP above the maximum; these checks trim it back
+		// once per frame rather than at each heal.
 		if (swordsmanHP > maxSwordsmanHP)
 		swordsmanHP = maxSwordsmanHP;
 		

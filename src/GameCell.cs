@@ -143,8 +143,7 @@ public class GameCell : MonoBehaviour
 		posX = (int)transform.position.x;
 		posY = (int)transform.position.y;
 
-		// Enemy health is clamped to its maximum each frame, so overheal from healing shows for at
-		// most one frame.
+		// Enemy health is clamped to its maximum each frame.
 		if (isEnemy == condition1 && health >= maxEnemyHealth)
 		{
 			health = maxEnemyHealth;

@@ -35,17 +35,32 @@ public class SkillTests
 	public void TheBardsSongHealsEveryHeroOverThreeTurnsUpToTheirMax()
 	{
 		// The song on the bard's turn, then a tick on each of the next two swaps; the archer, not
-		// on the board, is healed too: 100, 115, 130, then 145 held at its max of 140.
+		// on the board, is healed too: 100, 115, 130, then 145 held at its max of 140. The monk,
+		// 5 below its max of 280, is healed to that max and no further, in any frame.
 		Battle("bard");
 		GameBoard.archerHP = 100;
-		Play.Swap("BARD(Clone)", "SWORDSMAN(Clone)", 4);
+		GameBoard.monkHP = 275;
+		HealTurn("BARD(Clone)", "SWORDSMAN(Clone)");
 		Assert.Equal(115, GameBoard.archerHP);
 		Assert.Equal(2, GameBoard.bardHealTurns);
-		Play.Swap("MAGE(Clone)", "MONK(Clone)", 4);
+		HealTurn("MAGE(Clone)", "MONK(Clone)");
 		Assert.Equal(130, GameBoard.archerHP);
-		Play.Swap("MAGE(Clone)", "MONK(Clone)", 4);
+		HealTurn("MAGE(Clone)", "MONK(Clone)");
 		Assert.Equal(140, GameBoard.archerHP);
 		Assert.Equal(0, GameBoard.bardHealTurns);
+	}
+
+	// A swap, then its turn a frame at a time: at no frame's end is a hero above its max HP.
+	static void HealTurn(string first, string second)
+	{
+		Play.Tap(first);
+		Play.Wait(0.5f);
+		Play.Tap(second);
+		for (int frame = 0; frame < 240; frame++)
+		{
+			Play.Wait(1 / 60f);
+			Assert.True(GameBoard.archerHP <= GameBoard.maxArcherHP && GameBoard.monkHP <= GameBoard.maxMonkHP);
+		}
 	}
 
 	[Fact]

@@ -133,6 +133,11 @@ namespace UnityEngine
 			return (int)Math.Round(f, MidpointRounding.ToEven);
 		}
 
+		public static float Min(float a, float b)
+		{
+			return Math.Min(a, b);
+		}
+
 		public static float Floor(float f)
 		{
 			return (float)Math.Floor(f);
