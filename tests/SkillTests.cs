@@ -53,9 +53,7 @@ public class SkillTests
 	// A swap, then its turn a frame at a time: at no frame's end is a hero above its max HP.
 	static void HealTurn(string first, string second)
 	{
-		Play.Tap(first);
-		Play.Wait(0.5f);
-		Play.Tap(second);
+		Play.Swap(first, second, 0);
 		for (int frame = 0; frame < 240; frame++)
 		{
 			Play.Wait(1 / 60f);
